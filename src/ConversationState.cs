@@ -1,0 +1,10 @@
+namespace UCCollaborationLib
+{
+    public enum ConversationState
+    {
+        ucConversationInactive,
+        ucConversationActive,
+        ucConversationParked,
+        ucConversationTerminated
+    }
+}
