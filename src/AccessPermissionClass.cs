@@ -32,5 +32,8 @@ namespace UCCollaborationLib {
         [DispId(0x60020003)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetAccessEntry([In] [ComAliasName("UCCollaborationLib.AccessEntryScope")] AccessEntryScope @_scope, [In] [MarshalAs(UnmanagedType.BStr)] string @_entryId, [MarshalAs(UnmanagedType.Interface)] out AccessEntry @_accessEntry);
+
+        public virtual extern event _IAccessPermissionEvents_OnAccessEntryAddedEventHandler OnAccessEntryAdded;
+        public virtual extern event _IAccessPermissionEvents_OnAccessEntryRemovedEventHandler OnAccessEntryRemoved;
     }
 }

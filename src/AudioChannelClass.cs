@@ -54,5 +54,8 @@ namespace UCCollaborationLib {
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern AsynchronousOperation SendDtmf([In] [MarshalAs(UnmanagedType.BStr)] string @_tones, [In] [Optional] [MarshalAs(UnmanagedType.IUnknown)] [IUnknownConstant] object @_modalityCallback, [In] [Optional] [MarshalAs(UnmanagedType.Struct)] object @_state);
+
+        public virtual extern event _IChannelEvents_OnStateChangedEventHandler OnStateChanged;
+        public virtual extern event _IChannelEvents_OnActionAvailabilityChangedEventHandler OnActionAvailabilityChanged;
     }
 }

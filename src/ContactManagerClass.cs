@@ -104,5 +104,9 @@ namespace UCCollaborationLib
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020010)]
         public virtual extern Contact GetContactByTel([In, MarshalAs(UnmanagedType.BStr)] string _telUri);
+
+        public virtual extern event _IContactManagerEvents_OnGroupAddedEventHandler OnGroupAdded;
+        public virtual extern event _IContactManagerEvents_OnGroupRemovedEventHandler OnGroupRemoved;
+        public virtual extern event _IContactManagerEvents_OnSearchProviderStateChangedEventHandler OnSearchProviderStateChanged;
     }
 }

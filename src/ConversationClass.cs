@@ -97,5 +97,18 @@ namespace UCCollaborationLib
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020017)]
         public virtual extern AsynchronousOperation UnmuteParticipants([In] Participant[] _participants, [In, MarshalAs(UnmanagedType.IUnknown), IUnknownConstant, Optional] object _conversationCallback, [MarshalAs(UnmanagedType.Struct), Optional, In] object _state);
+
+        public virtual extern event _IConversationEvents_OnStateChangedEventHandler OnStateChanged;
+        public virtual extern event _IConversationEvents_OnPropertyChangedEventHandler OnPropertyChanged;
+        public virtual extern event _IConversationEvents_OnParticipantAddedEventHandler OnParticipantAdded;
+        public virtual extern event _IConversationEvents_OnParticipantRemovedEventHandler OnParticipantRemoved;
+        public virtual extern event _IConversationEvents_OnActionAvailabilityChangedEventHandler OnActionAvailabilityChanged;
+        public virtual extern event _IConversationEvents_OnConversationContextAddedEventHandler OnConversationContextAdded;
+        public virtual extern event _IConversationEvents_OnConversationContextRemovedEventHandler OnConversationContextRemoved;
+        public virtual extern event _IConversationEvents_OnConversationContextLinkClickedEventHandler OnConversationContextLinkClicked;
+        public virtual extern event _IConversationEvents_OnInitialContextReceivedEventHandler OnInitialContextReceived;
+        public virtual extern event _IConversationEvents_OnInitialContextSentEventHandler OnInitialContextSent;
+        public virtual extern event _IConversationEvents_OnContextDataReceivedEventHandler OnContextDataReceived;
+        public virtual extern event _IConversationEvents_OnContextDataSentEventHandler OnContextDataSent;
     }
 }

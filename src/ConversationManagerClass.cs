@@ -32,5 +32,9 @@ namespace UCCollaborationLib
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Conversation JoinConference([In, MarshalAs(UnmanagedType.BStr)] string _conferenceUrl);
+
+        public virtual extern event _IConversationManagerEvents_OnConversationAddedEventHandler OnConversationAdded;
+        public virtual extern event _IConversationManagerEvents_OnConversationRemovedEventHandler OnConversationRemoved;
+        public virtual extern event _IConversationManagerEvents_OnSummarizerStatesChangedEventHandler OnSummarizerStatesChanged;
     }
 }

@@ -69,5 +69,8 @@ namespace UCCollaborationLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743825)]
         public virtual extern void FlashExtensibilityWindow([In, MarshalAs(UnmanagedType.BStr)] string _applicationId, [In] bool _flash = true);
+
+        public virtual extern event _IConversationWindowEvents_OnNeedsSizeChangeEventHandler OnNeedsSizeChange;
+        public virtual extern event _IConversationWindowEvents_OnNeedsAttentionEventHandler OnNeedsAttention;
     }
 }

@@ -57,5 +57,9 @@ namespace UCCollaborationLib
         [DispId(1610874880)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern AsynchronousOperation Rename([In, MarshalAs(UnmanagedType.BStr)] string _newName, [In, Optional, MarshalAs(UnmanagedType.IUnknown), IUnknownConstant] object _groupCallback, [In, Optional, MarshalAs(UnmanagedType.Struct)] object _state);
+
+        public virtual extern event _ICustomGroupEvents_OnNameChangedEventHandler OnNameChanged;
+        public virtual extern event _ICustomGroupEvents_OnContactAddedEventHandler OnContactAdded;
+        public virtual extern event _ICustomGroupEvents_OnContactRemovedEventHandler OnContactRemoved;
     }
 }

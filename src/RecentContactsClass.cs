@@ -66,5 +66,9 @@ namespace UCCollaborationLib {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Contact GetValueAt([In] int _index);
+
+        public virtual extern event _IRecentContactsEvents_OnNameChangedEventHandler OnNameChanged;
+        public virtual extern event _IRecentContactsEvents_OnContactAddedEventHandler OnContactAdded;
+        public virtual extern event _IRecentContactsEvents_OnContactRemovedEventHandler OnContactRemoved;
     }
 }

@@ -93,5 +93,8 @@ namespace UCCollaborationLib {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetSettingInternal([In, ComAliasName("UCCollaborationLib.SettingItemTypeInternal")] SettingItemTypeInternal _settingItem);
+
+        public virtual extern event _ISelfEvents_OnPhonesChangedEventHandler OnPhonesChanged;
+        public virtual extern event _ISelfEvents_OnResiliencyModeChangedEventHandler OnResiliencyModeChanged;
     }
 }

@@ -39,5 +39,7 @@ namespace UCCollaborationLib {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetInterface([In, MarshalAs(UnmanagedType.BStr)] string _version, [In, ComAliasName("UCCollaborationLib.OIInterface")] OIInterface _interface);
+
+        public virtual extern event _IUCOfficeIntegrationEvents_OnShuttingDownEventHandler OnShuttingDown;
     }
 }

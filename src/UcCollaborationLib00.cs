@@ -71,6 +71,14 @@ namespace UCCollaborationLib
 		[DispId(0x6001000A)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual AsynchronousOperation Shutdown([MarshalAs(UnmanagedType.IUnknown), IUnknownConstant, Optional, In] object _CommunicatorClientCallback, [MarshalAs(UnmanagedType.Struct), Optional, In] object _state);
+
+		public virtual extern event _ILyncClientEvents_OnStateChangedEventHandler OnStateChanged;
+		public virtual extern event _ILyncClientEvents_OnNotificationReceivedEventHandler OnNotificationReceived;
+		public virtual extern event _ILyncClientEvents_OnCredentialRequestedEventHandler OnCredentialRequested;
+		public virtual extern event _ILyncClientEvents_OnSignInDelayedEventHandler OnSignInDelayed;
+		public virtual extern event _ILyncClientEvents_OnCapabilitiesChangedEventHandler OnCapabilitiesChanged;
+		public virtual extern event _ILyncClientEvents_OnDelegatorClientAddedEventHandler OnDelegatorClientAdded;
+		public virtual extern event _ILyncClientEvents_OnDelegatorClientRemovedEventHandler OnDelegatorClientRemoved;
 	}
 
 	/// <summary>

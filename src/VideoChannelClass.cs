@@ -38,5 +38,8 @@ namespace UCCollaborationLib {
         [DispId(0x60020006)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool CanInvoke([In, ComAliasName("UCCollaborationLib.ChannelAction")] ChannelAction _action);
+
+        public virtual extern event _IChannelEvents_OnStateChangedEventHandler OnStateChanged;
+        public virtual extern event _IChannelEvents_OnActionAvailabilityChangedEventHandler OnActionAvailabilityChanged;
     }
 }

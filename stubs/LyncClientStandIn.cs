@@ -1,0 +1,193 @@
+/*
+ * Stand-in for the client's COM server: the client object. LyncClientStandIn derives from the
+ * library's LyncClientClass, so "new" gives a real runtime-callable wrapper whose extern members
+ * reach a LyncClientServer through COM marshaling. The server keeps the sign-in state in memory
+ * and fires _ILyncClientEvents on each change.
+ */
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace UCCollaborationLib.Stubs
+{
+    public class LyncClientStandIn : LyncClientClass, IConnectionPointContainer
+    {
+        [ThreadStatic] static LyncClientServer creating;
+
+        static LyncClientStandIn()
+        {
+            ExtensibleClassFactory.RegisterObjectCreationCallback(aggregator =>
+            {
+                creating = new LyncClientServer();
+                return Marshal.GetComInterfaceForObject(creating, typeof(ILyncClient));
+            });
+        }
+
+        public LyncClientStandIn()
+        {
+            Server = creating;
+            creating = null;
+            Server.Client = this;
+        }
+
+        /// <summary>The host's side of this client.</summary>
+        public LyncClientServer Server { get; }
+
+        void IConnectionPointContainer.FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { Server.FindConnectionPoint(ref riid, out ppCP); }
+
+        void IConnectionPointContainer.EnumConnectionPoints(out IEnumConnectionPoints ppEnum) { Server.EnumConnectionPoints(out ppEnum); }
+    }
+
+    public sealed class LyncClientServer : ConnectionPointContainer, ILyncClient
+    {
+        const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
+        const string Omitted = "0";
+        readonly Dictionary<Guid, string> registrations = new Dictionary<Guid, string>();
+
+        internal LyncClientServer() : base(typeof(_ILyncClientEvents)) { }
+
+        /// <summary>The wrapper that users hold; events name it as their source.</summary>
+        public LyncClient Client { get; internal set; }
+        public ClientState State { get; private set; } = ClientState.ucClientStateUninitialized;
+        public string ClientName { get; private set; }
+        public string UserUri { get; private set; }
+        public string Account { get; private set; }
+        public IReadOnlyDictionary<Guid, string> Registrations { get { return registrations; } }
+
+        public AsynchronousOperation Initialize(string _clientName, string _version, string _clientShortName, string _clientNameAbbreviation, string _clientLongName, SupportedFeatures _supportedFeatures, object _CommunicatorClientCallback, object _state)
+        {
+            Expect(ClientState.ucClientStateUninitialized);
+            ClientName = _clientName;
+            ChangeState(ClientState.ucClientStateInitializing);
+            Fire<_ILyncClientEvents>(sink => sink.OnCapabilitiesChanged(Client, _supportedFeatures));
+            ChangeState(ClientState.ucClientStateSignedOut);
+            return new Operation();
+        }
+
+        public AsynchronousOperation SignIn(string _userUri, string _domainAndUsername, string _password, object _CommunicatorClientCallback, object _state)
+        {
+            Expect(ClientState.ucClientStateSignedOut);
+            if (string.IsNullOrEmpty(_userUri) || _userUri == Omitted)
+                throw new ArgumentException("A user URI is required.", nameof(_userUri));
+            UserUri = _userUri;
+            ChangeState(ClientState.ucClientStateSigningIn);
+            if (!string.IsNullOrEmpty(_password) && _password != Omitted)
+                CompleteSignIn(_domainAndUsername == Omitted ? _userUri : _domainAndUsername);
+            else
+            {
+                Fire<_ILyncClientEvents>(sink => sink.OnSignInDelayed(Client, 0, "Waiting for credentials for " + _userUri));
+                var request = new CredentialRequest(this);
+                Fire<_ILyncClientEvents>(sink => sink.OnCredentialRequested(Client, request));
+            }
+            return new Operation();
+        }
+
+        public AsynchronousOperation SignOut(object _CommunicatorClientCallback, object _state)
+        {
+            Expect(ClientState.ucClientStateSignedIn);
+            ChangeState(ClientState.ucClientStateSigningOut);
+            UserUri = Account = null;
+            ChangeState(ClientState.ucClientStateSignedOut);
+            return new Operation();
+        }
+
+        public AsynchronousOperation Shutdown(object _CommunicatorClientCallback, object _state)
+        {
+            if (State == ClientState.ucClientStateUninitialized)
+                throw new COMException("The client is not initialized.", E_UNEXPECTED);
+            ChangeState(ClientState.ucClientStateShuttingDown);
+            UserUri = Account = null;
+            registrations.Clear();
+            ChangeState(ClientState.ucClientStateUninitialized);
+            return new Operation();
+        }
+
+        public ApplicationRegistration CreateApplicationRegistration(string _appGuid, string _appName)
+        {
+            return new Registration(this, new Guid(_appGuid), _appName);
+        }
+
+        internal void CompleteSignIn(string account)
+        {
+            Expect(ClientState.ucClientStateSigningIn);
+            Account = account;
+            ChangeState(ClientState.ucClientStateSignedIn);
+        }
+
+        internal void CancelSignIn()
+        {
+            Expect(ClientState.ucClientStateSigningIn);
+            UserUri = null;
+            ChangeState(ClientState.ucClientStateSignedOut);
+        }
+
+        void Expect(ClientState state)
+        {
+            if (State != state)
+                throw new COMException("The client is " + State + ", not " + state + ".", E_UNEXPECTED);
+        }
+
+        void ChangeState(ClientState newState)
+        {
+            var oldState = State;
+            State = newState;
+            Fire<_ILyncClientEvents>(sink => sink.OnStateChanged(Client, oldState, newState));
+        }
+
+        sealed class CredentialRequest : CredentialRequestedEventData
+        {
+            readonly LyncClientServer server;
+            bool answered;
+
+            internal CredentialRequest(LyncClientServer server) { this.server = server; }
+
+            public void Submit(string _domainAndUsername, string _password, bool _savePassword)
+            {
+                if (string.IsNullOrEmpty(_password))
+                    throw new ArgumentException("A password is required.", nameof(_password));
+                Answer();
+                server.CompleteSignIn(_domainAndUsername);
+            }
+
+            public void Cancel(bool _cancelForWholeSession)
+            {
+                Answer();
+                server.CancelSignIn();
+            }
+
+            void Answer()
+            {
+                if (answered)
+                    throw new COMException("The request was already answered.", E_UNEXPECTED);
+                answered = true;
+            }
+        }
+
+        sealed class Registration : ApplicationRegistration
+        {
+            readonly LyncClientServer server;
+            readonly Guid appGuid;
+            readonly string appName;
+
+            internal Registration(LyncClientServer server, Guid appGuid, string appName)
+            {
+                this.server = server;
+                this.appGuid = appGuid;
+                this.appName = appName;
+            }
+
+            public void AddRegistration() { server.registrations[appGuid] = appName; }
+
+            public void RemoveRegistration() { server.registrations.Remove(appGuid); }
+
+            public void SetExtensibilityWindowProperties(string _intrnalUrl, string _externalUrl, ConversationWindowExtensionSize _windowSize) { throw new NotImplementedException(); }
+        }
+    }
+
+    /// <summary>A finished operation: the stand-in completes every call before it returns.</summary>
+    public sealed class Operation : AsynchronousOperation
+    {
+        public void CancelOperation() { throw new NotImplementedException(); }
+    }
+}
