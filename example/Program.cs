@@ -1,6 +1,7 @@
 // Runs the library's jobs against the stand-in client server in stubs/, printing each result and
 // each event that the library's event providers deliver.
 using System;
+using System.Runtime.InteropServices;
 using UCCollaborationLib;
 using UCCollaborationLib.Stubs;
 
@@ -47,5 +48,6 @@ static class Program
         Console.WriteLine("Shutdown: " + (client.Shutdown() != null));
         ComEvents.Remove<_ILyncClientEvents_Event>(client, "OnStateChanged", stateChanged);
         Console.WriteLine("removed the last handler");
+        Marshal.ReleaseComObject(client);
     }
 }

@@ -28,6 +28,12 @@ public class EventProviderTests
         }
     }
 
+    /// <summary>References that COM callers hold on the connection point.</summary>
+    static int References(ConnectionPoint point)
+    {
+        return Marshal.Release(Marshal.GetIUnknownForObject(point));
+    }
+
     static readonly Type[] EventInterfaces = typeof(LyncClient).Assembly.GetTypes()
         .Where(t => t.IsInterface && Attribute.IsDefined(t, typeof(ComEventInterfaceAttribute))).ToArray();
 
@@ -90,8 +96,11 @@ public class EventProviderTests
         Fire(point, sourceInterface, eventName);
         Assert.Equal(new[] { "a" }, calls);
 
+        int held = References(point);
         evt.RemoveEventHandler(provider, handler);
         Assert.Equal(0, point.Count);
+        Assert.True(held > 0);
+        Assert.Equal(0, References(point));
         evt.AddEventHandler(provider, other);
         Assert.Equal(2, source.Lookups.Count);
         calls.Clear();
@@ -111,10 +120,13 @@ public class EventProviderTests
         var calls = new List<string>();
         foreach (var evt in events)
             evt.AddEventHandler(provider, Recorder(evt.EventHandlerType, calls, evt.Name));
+        int held = References(source.PointOf(sourceInterface));
 
         ((IDisposable)provider).Dispose();
 
         Assert.Equal(0, source.PointOf(sourceInterface).Count);
+        Assert.True(held > 0);
+        Assert.Equal(0, References(source.PointOf(sourceInterface)));
         ((IDisposable)provider).Dispose();
         events[0].AddEventHandler(provider, Recorder(events[0].EventHandlerType, calls, "again"));
         Assert.Equal(2, source.Lookups.Count);
