@@ -35,6 +35,17 @@ namespace UCCollaborationLib.Stubs
             }
         }
 
+        /// <summary>Disposes the object's event providers, as the runtime does when it drops a wrapper.</summary>
+        public static void DisposeAll(object comObject)
+        {
+            Dictionary<Type, object> byInterface;
+            lock (providers)
+                if (!providers.TryGetValue(comObject, out byInterface))
+                    return;
+            foreach (IDisposable provider in byInterface.Values)
+                provider.Dispose();
+        }
+
         public static void Add<TEventInterface>(object comObject, string eventName, Delegate handler)
         {
             typeof(TEventInterface).GetEvent(eventName).AddEventHandler(Provider(comObject, typeof(TEventInterface)), handler);

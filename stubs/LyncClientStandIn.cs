@@ -33,6 +33,8 @@ namespace UCCollaborationLib.Stubs
 
         /// <summary>The host's side of this client.</summary>
         public LyncClientServer Server { get; }
+        /// <summary>The client's contact manager, as the host hands it out.</summary>
+        public ContactManagerServer ContactManager { get { return Server.ContactManager; } }
 
         void IConnectionPointContainer.FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { Server.FindConnectionPoint(ref riid, out ppCP); }
 
@@ -54,6 +56,7 @@ namespace UCCollaborationLib.Stubs
         public string UserUri { get; private set; }
         public string Account { get; private set; }
         public IReadOnlyDictionary<Guid, string> Registrations { get { return registrations; } }
+        public ContactManagerServer ContactManager { get; } = new ContactManagerServer();
 
         public AsynchronousOperation Initialize(string _clientName, string _version, string _clientShortName, string _clientNameAbbreviation, string _clientLongName, SupportedFeatures _supportedFeatures, object _CommunicatorClientCallback, object _state)
         {
