@@ -14,6 +14,7 @@ static class Program
         client.Initialize("Example");
         client.SignIn("sip:ada@contoso.com", @"CONTOSO\ada", "secret");
         ContactsJob(client.ContactManager);
+        ConversationsJob(client.ConversationManager, client.ContactManager);
         client.Shutdown();
         Marshal.ReleaseComObject(client);
     }
@@ -131,5 +132,76 @@ static class Program
 
         ((ContactServer)ada).ChangeUri("sip:ada.lovelace@contoso.com");
         contactManager.RemoveGroup((Group)team);
+    }
+
+    static void ConversationsJob(ConversationManagerServer host, ContactManager contactManager)
+    {
+        Console.WriteLine("== conversations");
+        ConversationManager conversationManager = host;
+        On<_IConversationManagerEvents_Event>(conversationManager, "OnConversationAdded", (_IConversationManagerEvents_OnConversationAddedEventHandler)((m, c) => Console.WriteLine($"  event conversation added: {((ConversationServer)c).Id}")));
+        On<_IConversationManagerEvents_Event>(conversationManager, "OnConversationRemoved", (_IConversationManagerEvents_OnConversationRemovedEventHandler)((m, c) => Console.WriteLine($"  event conversation removed: {((ConversationServer)c).Id}")));
+        Conversation conversation = conversationManager.AddConversation();
+        var started = (ConversationServer)conversation;
+        Console.WriteLine("AddConversation: " + started.State);
+        On<_IConversationEvents_Event>(conversation, "OnStateChanged", (_IConversationEvents_OnStateChangedEventHandler)((c, o, n) => Console.WriteLine($"  event conversation state: {o} -> {n}")));
+        On<_IConversationEvents_Event>(conversation, "OnPropertyChanged", (_IConversationEvents_OnPropertyChangedEventHandler)((c, p, v) => Console.WriteLine($"  event conversation {p}: {v}")));
+        On<_IConversationEvents_Event>(conversation, "OnParticipantAdded", (_IConversationEvents_OnParticipantAddedEventHandler)((c, p) => Console.WriteLine($"  event participant added: {Uri(((ParticipantServer)p).Contact)}")));
+        On<_IConversationEvents_Event>(conversation, "OnParticipantRemoved", (_IConversationEvents_OnParticipantRemovedEventHandler)((c, p) => Console.WriteLine($"  event participant removed: {Uri(((ParticipantServer)p).Contact)}")));
+        On<_IConversationEvents_Event>(conversation, "OnConversationContextAdded", (_IConversationEvents_OnConversationContextAddedEventHandler)((c, x) => Console.WriteLine($"  event context added: {((ConversationContextServer)x).Id}")));
+        On<_IConversationEvents_Event>(conversation, "OnInitialContextSent", (_IConversationEvents_OnInitialContextSentEventHandler)((c, app, data) => Console.WriteLine($"  event initial context sent: {app} {data}")));
+        On<_IConversationEvents_Event>(conversation, "OnContextDataSent", (_IConversationEvents_OnContextDataSentEventHandler)((c, app, type, data) => Console.WriteLine($"  event context data sent: {type} {data}")));
+
+        Participant ada = conversation.AddParticipant(contactManager.GetContactByUri("sip:ada@contoso.com"));
+        Participant bob = conversation.AddParticipant(contactManager.GetContactByUri("sip:bob@contoso.com"));
+        On<_IParticipantEvents_Event>(ada, "OnIsMutedChanged", (_IParticipantEvents_OnIsMutedChangedEventHandler)((p, m) => Console.WriteLine($"  event {Uri(((ParticipantServer)p).Contact)} muted: {m}")));
+        On<_IParticipantEvents_Event>(ada, "OnPropertyChanged", (_IParticipantEvents_OnPropertyChangedEventHandler)((p, k, v) => Console.WriteLine($"  event participant {k}: {v}")));
+        ada.SetProperty(ParticipantProperty.ucParticipantPropertyName, "Ada");
+        ada.SetMute(true);
+        conversation.RemoveParticipant(bob);
+        Console.WriteLine("Participants: " + started.Participants.Count);
+        conversation.SetProperty(ConversationProperty.ucConversationSubject, "Release plan");
+
+        Modality modality;
+        Console.WriteLine("TryGetValue content sharing: " + started.Modalities.TryGetValue(ModalityTypes.ucModalityTypesContentSharing, out modality));
+        started.Modalities.TryGetValue(ModalityTypes.ucModalityTypesInstantMessage, out modality);
+        var instantMessage = (IInstantMessageModality)modality;
+        instantMessage.SendMessage("Shall we ship on Friday?", null);
+        instantMessage.SetComposing(true);
+        Console.WriteLine("SendMessage: " + string.Join(" | ", started.Transcript));
+
+        ConversationContextList contexts = started.Contexts;
+        ConversationContext context = contexts.CreateContext("release", ConversationContextType.ucConversationContextSimple, true);
+        contexts.Add(context);
+        contexts.ModifyActiveContext("release", "build 42", ConversationContextUpdateOptions.ucConversationContextUpdateNone);
+        conversation.SendInitialContext(new[] { ContextType.ucContextualConversationApplicationId, ContextType.ucContextualConversationApplicationData },
+            new object[] { "{6A2F2B43-1C1E-4C5B-9F44-5E3D2B8A7C10}", "build 42" });
+        conversation.SendContextData("{6A2F2B43-1C1E-4C5B-9F44-5E3D2B8A7C10}", "text/plain", "ready");
+
+        started.Modalities.TryGetValue(ModalityTypes.ucModalityTypesAudioVideo, out modality);
+        var audioVideo = (IAVModality)modality;
+        On<_IAVModalityEvents_Event>(audioVideo, "OnModalityStateChanged", (_IAVModalityEvents_OnModalityStateChangedEventHandler)((m, o, n) => Console.WriteLine($"  event call state: {o} -> {n}")));
+        On<_IAVModalityEvents_Event>(audioVideo, "OnStreamStateChanged", (_IAVModalityEvents_OnStreamStateChangedEventHandler)((m, t, o, n) => Console.WriteLine($"  event {t} stream: {o} -> {n}")));
+        AudioChannel audio = started.AudioVideo.AudioChannel;
+        VideoChannel video = started.AudioVideo.VideoChannel;
+        On<_IChannelEvents_Event>(audio, "OnStateChanged", (_IChannelEvents_OnStateChangedEventHandler)((c, o, n) => Console.WriteLine($"  event audio channel: {o} -> {n}")));
+        On<_IChannelEvents_Event>(video, "OnStateChanged", (_IChannelEvents_OnStateChangedEventHandler)((c, o, n) => Console.WriteLine($"  event video channel: {o} -> {n}")));
+        Console.WriteLine("CanInvoke start audio before the call: " + audio.CanInvoke(ChannelAction.ucChannelAction_Start));
+        audioVideo.Connect(ModalityConnectOptions.ucConnectOptionsNone);
+        audio.Start();
+        audio.SendDtmf("42#");
+        video.Start();
+        Console.WriteLine("SendDtmf: " + string.Join(" ", started.AudioVideo.AudioChannel.SentTones));
+        audioVideo.Hold();
+        Console.WriteLine("CanInvoke retrieve: " + audioVideo.CanInvoke(ModalityAction.ucModalityActionRetrieve));
+        audioVideo.Retrieve();
+        audio.Stop();
+        audioVideo.Disconnect(ModalityDisconnectReason.ucDisconnectReasonNone);
+
+        ConversationHistory history = host.History;
+        history.SaveAllHistory();
+        history.RetrievePastHistoryByEntryId(started.Id);
+        Console.WriteLine("RetrievePastHistoryByEntryId: " + string.Join(" | ", host.History.Retrieved));
+        conversation.End();
+        Console.WriteLine("End: " + started.State);
     }
 }

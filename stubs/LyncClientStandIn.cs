@@ -35,6 +35,8 @@ namespace UCCollaborationLib.Stubs
         public LyncClientServer Server { get; }
         /// <summary>The client's contact manager, as the host hands it out.</summary>
         public ContactManagerServer ContactManager { get { return Server.ContactManager; } }
+        /// <summary>The client's conversation manager, as the host hands it out.</summary>
+        public ConversationManagerServer ConversationManager { get { return Server.ConversationManager; } }
 
         void IConnectionPointContainer.FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { Server.FindConnectionPoint(ref riid, out ppCP); }
 
@@ -57,6 +59,7 @@ namespace UCCollaborationLib.Stubs
         public string Account { get; private set; }
         public IReadOnlyDictionary<Guid, string> Registrations { get { return registrations; } }
         public ContactManagerServer ContactManager { get; } = new ContactManagerServer();
+        public ConversationManagerServer ConversationManager { get; } = new ConversationManagerServer();
 
         public AsynchronousOperation Initialize(string _clientName, string _version, string _clientShortName, string _clientNameAbbreviation, string _clientLongName, SupportedFeatures _supportedFeatures, object _CommunicatorClientCallback, object _state)
         {
