@@ -43,7 +43,6 @@ namespace UCCollaborationLib.Stubs
 
     public sealed class ContactManagerServer : ConnectionPointContainer, ContactManager
     {
-        const int E_INVALIDARG = unchecked((int)0x80070057);
         readonly Dictionary<string, ContactServer> contacts = new Dictionary<string, ContactServer>(StringComparer.OrdinalIgnoreCase);
         readonly GroupCollectionServer groups = new GroupCollectionServer();
 
@@ -62,7 +61,7 @@ namespace UCCollaborationLib.Stubs
         public Contact GetContactByUri(string _contactUri)
         {
             if (string.IsNullOrEmpty(_contactUri) || !_contactUri.Contains(":"))
-                throw new COMException("Not a contact URI: " + _contactUri, E_INVALIDARG);
+                throw new COMException("Not a contact URI: " + _contactUri, HResults.E_INVALIDARG);
             ContactServer contact;
             if (!contacts.TryGetValue(_contactUri, out contact))
                 contacts.Add(_contactUri, contact = new ContactServer(_contactUri));
@@ -82,7 +81,7 @@ namespace UCCollaborationLib.Stubs
         {
             Group existing;
             if (string.IsNullOrEmpty(_customGroupName) || groups.TryGetGroup(_customGroupName, out existing))
-                throw new COMException("A group needs a new name: " + _customGroupName, E_INVALIDARG);
+                throw new COMException("A group needs a new name: " + _customGroupName, HResults.E_INVALIDARG);
             AddGroup(new CustomGroupServer(_customGroupName));
             return new Operation();
         }
@@ -90,7 +89,7 @@ namespace UCCollaborationLib.Stubs
         public AsynchronousOperation AddDistributionGroup(DistributionGroup _distributionGroup, object _contactsAndGroupsCallback, object _state)
         {
             if (groups.IndexOf((Group)_distributionGroup) >= 0)
-                throw new COMException("The group is already listed.", E_INVALIDARG);
+                throw new COMException("The group is already listed.", HResults.E_INVALIDARG);
             AddGroup((Group)_distributionGroup);
             return new Operation();
         }
@@ -98,7 +97,7 @@ namespace UCCollaborationLib.Stubs
         public AsynchronousOperation RemoveGroup(Group _group, object _contactsAndGroupsCallback, object _state)
         {
             if (!(_group is CustomGroup || _group is DistributionGroup) || !groups.Remove(_group))
-                throw new COMException("Only a listed custom or distribution group can be removed.", E_INVALIDARG);
+                throw new COMException("Only a listed custom or distribution group can be removed.", HResults.E_INVALIDARG);
             Fire<_IContactManagerEvents>(sink => sink.OnGroupRemoved(this, _group));
             return new Operation();
         }
@@ -161,7 +160,6 @@ namespace UCCollaborationLib.Stubs
     /// <summary>The members and rules that every kind of group shares.</summary>
     public abstract class GroupServer : ConnectionPointContainer, Group
     {
-        const int E_ACCESSDENIED = unchecked((int)0x80070005);
         protected readonly List<Contact> members = new List<Contact>();
 
         protected GroupServer(string name, GroupType type, Type sourceInterface) : base(sourceInterface)
@@ -209,7 +207,7 @@ namespace UCCollaborationLib.Stubs
         protected void Check(GroupAction action, Contact contact)
         {
             if (!CanInvoke(action, contact))
-                throw new COMException(action + " is not allowed on " + Name + ".", E_ACCESSDENIED);
+                throw new COMException(action + " is not allowed on " + Name + ".", HResults.E_ACCESSDENIED);
         }
 
         protected virtual void Insert(Contact contact)

@@ -13,12 +13,6 @@ using System.Runtime.InteropServices;
 
 namespace UCCollaborationLib.Stubs
 {
-    static class HResults
-    {
-        internal const int E_INVALIDARG = unchecked((int)0x80070057);
-        internal const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
-    }
-
     public sealed class ConversationManagerServer : ConnectionPointContainer, ConversationManager
     {
         readonly List<Conversation> conversations = new List<Conversation>();

@@ -45,7 +45,6 @@ namespace UCCollaborationLib.Stubs
 
     public sealed class LyncClientServer : ConnectionPointContainer, ILyncClient
     {
-        const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
         const string Omitted = "0";
         readonly Dictionary<Guid, string> registrations = new Dictionary<Guid, string>();
 
@@ -101,7 +100,7 @@ namespace UCCollaborationLib.Stubs
         public AsynchronousOperation Shutdown(object _CommunicatorClientCallback, object _state)
         {
             if (State == ClientState.ucClientStateUninitialized)
-                throw new COMException("The client is not initialized.", E_UNEXPECTED);
+                throw new COMException("The client is not initialized.", HResults.E_UNEXPECTED);
             ChangeState(ClientState.ucClientStateShuttingDown);
             UserUri = Account = null;
             registrations.Clear();
@@ -131,7 +130,7 @@ namespace UCCollaborationLib.Stubs
         void Expect(ClientState state)
         {
             if (State != state)
-                throw new COMException("The client is " + State + ", not " + state + ".", E_UNEXPECTED);
+                throw new COMException("The client is " + State + ", not " + state + ".", HResults.E_UNEXPECTED);
         }
 
         void ChangeState(ClientState newState)
@@ -165,7 +164,7 @@ namespace UCCollaborationLib.Stubs
             void Answer()
             {
                 if (answered)
-                    throw new COMException("The request was already answered.", E_UNEXPECTED);
+                    throw new COMException("The request was already answered.", HResults.E_UNEXPECTED);
                 answered = true;
             }
         }
@@ -195,5 +194,13 @@ namespace UCCollaborationLib.Stubs
     public sealed class Operation : AsynchronousOperation
     {
         public void CancelOperation() { throw new NotImplementedException(); }
+    }
+
+    /// <summary>The COM errors that the stand-in's objects fail with.</summary>
+    static class HResults
+    {
+        internal const int E_ACCESSDENIED = unchecked((int)0x80070005);
+        internal const int E_INVALIDARG = unchecked((int)0x80070057);
+        internal const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
     }
 }
