@@ -1,6 +1,7 @@
 // Runs the library's jobs against the stand-in client server in stubs/, printing each result and
 // each event that the library's event providers deliver.
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 using UCCollaborationLib;
 using UCCollaborationLib.Stubs;
@@ -15,7 +16,10 @@ static class Program
         client.SignIn("sip:ada@contoso.com", @"CONTOSO\ada", "secret");
         ContactsJob(client.ContactManager);
         ConversationsJob(client.ConversationManager, client.ContactManager);
-        client.Shutdown();
+        SelfJob(client);
+        AutomationJob(client);
+        OfficeIntegrationJob(client);
+        ComEvents.DisposeAll(client);
         Marshal.ReleaseComObject(client);
     }
 
@@ -203,5 +207,129 @@ static class Program
         Console.WriteLine("RetrievePastHistoryByEntryId: " + string.Join(" | ", host.History.Retrieved));
         conversation.End();
         Console.WriteLine("End: " + started.State);
+    }
+
+    static void SelfJob(LyncClientStandIn client)
+    {
+        Console.WriteLine("== self, presence, phones and access");
+        Self self = client.Self;
+        Contact me = client.ContactManager.GetContactByUri(client.Server.UserUri);
+        On<_IContactEvents_Event>(me, "OnContactInformationChanged", (_IContactEvents_OnContactInformationChangedEventHandler)((c, t) => Console.WriteLine($"  event presence published: {t} = {((ContactServer)c).Information[t]}")));
+        On<_ISelfEvents_Event>(self, "OnPhonesChanged", (_ISelfEvents_OnPhonesChangedEventHandler)(s => Console.WriteLine("  event phones changed: [" + string.Join(", ", ((SelfServer)s).Phones.Values.Select(p => p.Type + " " + p.Uri)) + "]")));
+
+        self.PublishContactInformation(
+            new[] { PublishableContactInformationType.ucPublishableContactInformationTypeAvailability, PublishableContactInformationType.ucPublishableContactInformationTypePersonalNote },
+            new object[] { 3500, "Shipping on Friday" });
+        client.Self.CustomAvailabilityStates.Add(new CustomAvailabilityStateServer(6500, "Writing release notes", 1033));
+        Console.WriteLine("GetPublishableCustomAvailabilityStates: " + string.Join(", ", self.GetPublishableCustomAvailabilityStates(1033).Cast<CustomAvailabilityStateServer>().Select(s => s.Name)));
+        var home = (PhoneServer)self.CreatePhone(ContactEndpointType.ucContactEndpointTypeHomePhone, "tel:+14255550199");
+        Console.WriteLine($"CreatePhone: {home.Type} {home.Uri}");
+        Console.WriteLine("CanSetPhone work phone: " + self.CanSetPhone(ContactEndpointType.ucContactEndpointTypeWorkPhone));
+        self.SetPhone(ContactEndpointType.ucContactEndpointTypeMobilePhone, "tel:+14255550100", true);
+        Console.WriteLine("GetPhone mobile: " + ((PhoneServer)self.GetPhone(ContactEndpointType.ucContactEndpointTypeMobilePhone)).Uri);
+        self.RemovePhone(ContactEndpointType.ucContactEndpointTypeMobilePhone);
+
+        AccessPermission friends = client.Self.Permissions[AccessLevel.ucAccessLevelFriends];
+        AccessPermission colleagues = client.Self.Permissions[AccessLevel.ucAccessLevelColleague];
+        foreach (var permission in new[] { friends, colleagues })
+        {
+            var level = ((AccessPermissionServer)permission).Level;
+            On<_IAccessPermissionEvents_Event>(permission, "OnAccessEntryAdded", (_IAccessPermissionEvents_OnAccessEntryAddedEventHandler)((p, e) => Console.WriteLine($"  event {((AccessEntryServer)e).EntryId} added to {level}")));
+            On<_IAccessPermissionEvents_Event>(permission, "OnAccessEntryRemoved", (_IAccessPermissionEvents_OnAccessEntryRemovedEventHandler)((p, e) => Console.WriteLine($"  event {((AccessEntryServer)e).EntryId} removed from {level}")));
+        }
+        AccessEntry bob;
+        friends.GetAccessEntry(AccessEntryScope.ucAccessEntryScopeUser, "sip:bob@contoso.com", out bob);
+        Console.WriteLine("CanClearPermission before any is set: " + bob.CanClearPermission());
+        bob.SetPermission(friends);
+        AccessEntry found;
+        Console.WriteLine("TryGetValue in friends: " + friends.TryGetValue(AccessEntryScope.ucAccessEntryScopeUser, "sip:bob@contoso.com", out found));
+        bob.SetPermission(colleagues);
+        bob.ClearPermission();
+    }
+
+    static void AutomationJob(LyncClientStandIn client)
+    {
+        Console.WriteLine("== automation, conversation windows, utilities and stores");
+        Automation automation = client.Automation;
+        ConversationWindow window = automation.StartConversation(AutomationModalities.uiaConversationModeInstantMessage,
+            new[] { "sip:bob@contoso.com", "sip:cy@contoso.com" },
+            new[] { AutomationModalitySettings.uiaConversationContextSubject, AutomationModalitySettings.uiaConversationContextFirstInstantMessage },
+            new object[] { "Release", "Ready to ship?" });
+        var opened = (ConversationWindowServer)window;
+        Console.WriteLine($"StartConversation: window open {opened.IsOpen}, {opened.Conversation.Participants.Count} participants, sent \"{opened.Conversation.Transcript[0]}\"");
+        On<_IConversationWindowEvents_Event>(window, "OnNeedsSizeChange", (_IConversationWindowEvents_OnNeedsSizeChangeEventHandler)((w, size) => Console.WriteLine("  event window needs size: " + size)));
+        On<_IConversationWindowEvents_Event>(window, "OnNeedsAttention", (_IConversationWindowEvents_OnNeedsAttentionEventHandler)(w => Console.WriteLine("  event window needs attention")));
+        Console.WriteLine("GetConversationWindow gives the same window: " + (automation.GetConversationWindow(opened.Conversation) == window));
+        window.Move(100, 50);
+        window.Resize(800, 600);
+        Console.WriteLine($"Move and Resize: ({opened.Left}, {opened.Top}) {opened.Width}x{opened.Height}");
+        window.Dock(0x1234);
+        try { window.Move(0, 0); }
+        catch (COMException) { Console.WriteLine($"Move while docked in {opened.Parent:X}: refused"); }
+        window.Undock();
+        const string tracker = "{0B7C1D2E-3F40-4A5B-8C6D-7E8F9A0B1C2D}";
+        var registration = client.CreateApplicationRegistration(tracker, "Release tracker");
+        registration.AddRegistration();
+        registration.SetExtensibilityWindowProperties("https://tracker.contoso.com", "https://tracker.contoso.com", ConversationWindowExtensionSize.ucExtensibilityWindowMedium);
+        window.OpenExtensibilityWindow(tracker);
+        window.FlashExtensibilityWindow(tracker);
+        window.Close();
+        Console.WriteLine($"Close: window open {opened.IsOpen}, conversation {opened.Conversation.State}");
+
+        Utilities utilities = client.Utilities;
+        NamedPropertyList formats = utilities.CreateNamedPropertyList();
+        formats.Add("text/html", "<b>Ready?</b>");
+        object html;
+        formats.TryGetValue("text/html", out html);
+        Console.WriteLine("CreateNamedPropertyList: text/html = " + html);
+        Contact bob = client.ContactManager.GetContactByUri("sip:bob@contoso.com");
+        Console.WriteLine("CanInvoke find previous conversations by name: " + utilities.CanInvoke(UtilitiesAction.ucUtilitiesActionFindPreviousConverstations, "Bob"));
+        utilities.FindPreviousConversations(bob);
+        Console.WriteLine("FindPreviousConversations with bob: " + client.Utilities.Found.Length);
+
+        PreviousConversationsManager conversations, voiceMails;
+        IPreviousConversationsManagerDictionary stores = client.PreviousConversations;
+        stores.TryGetValue(PreviousConversationsType.ucPreviousConversationsTypeConversations, out conversations);
+        stores.TryGetValue(PreviousConversationsType.ucPreviousConversationsTypeVoiceMails, out voiceMails);
+        On<_IPreviousConversationsManagerEvents_Event>(conversations, "OnConnectionStateChanged", (_IPreviousConversationsManagerEvents_OnConnectionStateChangedEventHandler)((m, c) => Console.WriteLine("  event previous conversations connected: " + c)));
+        On<_IPreviousConversationsManagerEvents_Event>(conversations, "OnItemsAdded", (_IPreviousConversationsManagerEvents_OnItemsAddedEventHandler)((m, items) => Console.WriteLine("  event previous conversations added: " + items.Cast<object>().Count())));
+        On<_IPreviousConversationsManagerEvents_Event>(conversations, "OnNewItemCountSinceLastResetChanged", (_IPreviousConversationsManagerEvents_OnNewItemCountSinceLastResetChangedEventHandler)((m, n) => Console.WriteLine("  event new previous conversations: " + n)));
+        On<_IVoiceMailsManagerEvents_Event>(voiceMails, "OnConnectionStateChanged", (_IVoiceMailsManagerEvents_OnConnectionStateChangedEventHandler)((m, c) => Console.WriteLine("  event voice mails connected: " + c)));
+        On<_IVoiceMailsManagerEvents_Event>(voiceMails, "OnVoiceMailsAdded", (_IVoiceMailsManagerEvents_OnVoiceMailsAddedEventHandler)((m, mails) => Console.WriteLine("  event voice mail from " + Uri(((VoiceMailServer)((object[])mails)[0]).From))));
+        On<_IVoiceMailsManagerEvents_Event>(voiceMails, "OnNewVoiceMailCountSinceLastResetChanged", (_IVoiceMailsManagerEvents_OnNewVoiceMailCountSinceLastResetChangedEventHandler)((m, n) => Console.WriteLine("  event new voice mails: " + n)));
+        conversations.Connect();
+        automation.StartConversation(AutomationModalities.uiaConversationModeInstantMessage, new[] { "sip:cy@contoso.com" }, null, null).Close();
+        conversations.Reset();
+        try { voiceMails.Reset(); }
+        catch (COMException) { Console.WriteLine("Reset voice mails before Connect: refused"); }
+        voiceMails.Connect();
+        client.PreviousConversations.VoiceMails.Add(new VoiceMailServer(bob));
+        voiceMails.Reset();
+    }
+
+    static void OfficeIntegrationJob(LyncClientStandIn client)
+    {
+        Console.WriteLine("== office integration and delegators");
+        UCOfficeIntegration office = new UCOfficeIntegrationStandIn(client);
+        On<_IUCOfficeIntegrationEvents_Event>(office, "OnShuttingDown", (_IUCOfficeIntegrationEvents_OnShuttingDownEventHandler)(() => Console.WriteLine("  event office integration: the client is shutting down")));
+        Console.WriteLine("GetSupportedFeatures: " + office.GetSupportedFeatures("15.0"));
+        try { office.GetSupportedFeatures("latest"); }
+        catch (ArgumentException) { Console.WriteLine("GetSupportedFeatures without a version number: refused"); }
+        // Mono unwraps the client's wrapper on the way back and hands over the host object behind it.
+        var handedBack = (LyncClient)office.GetInterface("15.0", OIInterface.ucOIInterfaceClient);
+        Console.WriteLine("GetInterface client hands back the client: " + (handedBack == client.Server));
+        Console.WriteLine("GetInterface self hands back the self: " + (office.GetInterface("15.0", OIInterface.ucOIInterfaceSelf) == client.Self));
+
+        On<_ILyncClientEvents_Event>(client, "OnDelegatorClientAdded", (_ILyncClientEvents_OnDelegatorClientAddedEventHandler)((c, uri) =>
+        {
+            Console.WriteLine("  event delegator client added: " + uri);
+            On<_IDelegatorClientEvents_Event>(client.Server.Delegators[uri], "OnStateChanged", (_IDelegatorClientEvents_OnStateChangedEventHandler)((d, o, n) => Console.WriteLine($"  event delegator {((DelegatorClientServer)d).Uri}: {o} -> {n}")));
+        }));
+        On<_ILyncClientEvents_Event>(client, "OnDelegatorClientRemoved", (_ILyncClientEvents_OnDelegatorClientRemovedEventHandler)((c, uri) => Console.WriteLine("  event delegator client removed: " + uri)));
+        client.Server.AddDelegator("sip:cy@contoso.com");
+        client.Shutdown();
+        Console.WriteLine("Shutdown: " + client.Server.State);
+        ComEvents.DisposeAll(office);
+        Marshal.ReleaseComObject(office);
     }
 }

@@ -31,10 +31,14 @@ namespace UCCollaborationLib.Stubs
             return conversation;
         }
 
+        /// <summary>Raised when a conversation has ended and left the manager.</summary>
+        internal event Action<ConversationServer> Ended;
+
         internal void Remove(ConversationServer conversation)
         {
             conversations.Remove(conversation);
             Fire<_IConversationManagerEvents>(sink => sink.OnConversationRemoved(this, conversation));
+            Ended?.Invoke(conversation);
         }
 
         public Conversation JoinConference(string _conferenceUrl) { throw new NotImplementedException(); }

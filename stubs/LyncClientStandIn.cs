@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
@@ -37,18 +38,37 @@ namespace UCCollaborationLib.Stubs
         public ContactManagerServer ContactManager { get { return Server.ContactManager; } }
         /// <summary>The client's conversation manager, as the host hands it out.</summary>
         public ConversationManagerServer ConversationManager { get { return Server.ConversationManager; } }
+        /// <summary>The signed-in user's self object, as the host hands it out.</summary>
+        public SelfServer Self { get { return Server.Self; } }
+        /// <summary>The client's automation object, as the host hands it out.</summary>
+        public AutomationServer Automation { get { return Server.Automation; } }
+        /// <summary>The client's utilities object, as the host hands it out.</summary>
+        public UtilitiesServer Utilities { get { return Server.Utilities; } }
+        /// <summary>The user's previous-conversation and voice-mail stores, as the host hands them out.</summary>
+        public PreviousConversationsManagerDictionaryServer PreviousConversations { get { return Server.PreviousConversations; } }
 
         void IConnectionPointContainer.FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { Server.FindConnectionPoint(ref riid, out ppCP); }
 
         void IConnectionPointContainer.EnumConnectionPoints(out IEnumConnectionPoints ppEnum) { Server.EnumConnectionPoints(out ppEnum); }
     }
 
-    public sealed class LyncClientServer : ConnectionPointContainer, ILyncClient
+    public sealed class LyncClientServer : ConnectionPointContainer, LyncClient
     {
         const string Omitted = "0";
         readonly Dictionary<Guid, string> registrations = new Dictionary<Guid, string>();
+        readonly Dictionary<Guid, ConversationWindowExtensionSize> extensibilityWindows = new Dictionary<Guid, ConversationWindowExtensionSize>();
+        readonly Dictionary<string, DelegatorClientServer> delegators = new Dictionary<string, DelegatorClientServer>(StringComparer.OrdinalIgnoreCase);
 
-        internal LyncClientServer() : base(typeof(_ILyncClientEvents)) { }
+        internal LyncClientServer() : base(typeof(_ILyncClientEvents))
+        {
+            Self = new SelfServer(this);
+            Automation = new AutomationServer(this);
+            Utilities = new UtilitiesServer(this);
+            PreviousConversations = new PreviousConversationsManagerDictionaryServer(ConversationManager);
+        }
+
+        /// <summary>Raised as the client starts to shut down.</summary>
+        internal event Action ShuttingDown;
 
         /// <summary>The wrapper that users hold; events name it as their source.</summary>
         public LyncClient Client { get; internal set; }
@@ -59,6 +79,14 @@ namespace UCCollaborationLib.Stubs
         public IReadOnlyDictionary<Guid, string> Registrations { get { return registrations; } }
         public ContactManagerServer ContactManager { get; } = new ContactManagerServer();
         public ConversationManagerServer ConversationManager { get; } = new ConversationManagerServer();
+        public SelfServer Self { get; }
+        public AutomationServer Automation { get; }
+        public UtilitiesServer Utilities { get; }
+        public PreviousConversationsManagerDictionaryServer PreviousConversations { get; }
+        /// <summary>The extensibility-window size that each registered application asked for.</summary>
+        public IReadOnlyDictionary<Guid, ConversationWindowExtensionSize> ExtensibilityWindows { get { return extensibilityWindows; } }
+        /// <summary>The clients of the people who delegated their calls to this user, by their URI.</summary>
+        public IReadOnlyDictionary<string, DelegatorClientServer> Delegators { get { return delegators; } }
 
         public AsynchronousOperation Initialize(string _clientName, string _version, string _clientShortName, string _clientNameAbbreviation, string _clientLongName, SupportedFeatures _supportedFeatures, object _CommunicatorClientCallback, object _state)
         {
@@ -92,6 +120,7 @@ namespace UCCollaborationLib.Stubs
         {
             Expect(ClientState.ucClientStateSignedIn);
             ChangeState(ClientState.ucClientStateSigningOut);
+            RemoveDelegators();
             UserUri = Account = null;
             ChangeState(ClientState.ucClientStateSignedOut);
             return new Operation();
@@ -101,7 +130,9 @@ namespace UCCollaborationLib.Stubs
         {
             if (State == ClientState.ucClientStateUninitialized)
                 throw new COMException("The client is not initialized.", HResults.E_UNEXPECTED);
+            ShuttingDown?.Invoke();
             ChangeState(ClientState.ucClientStateShuttingDown);
+            RemoveDelegators();
             UserUri = Account = null;
             registrations.Clear();
             ChangeState(ClientState.ucClientStateUninitialized);
@@ -111,6 +142,37 @@ namespace UCCollaborationLib.Stubs
         public ApplicationRegistration CreateApplicationRegistration(string _appGuid, string _appName)
         {
             return new Registration(this, new Guid(_appGuid), _appName);
+        }
+
+        /// <summary>Someone delegates their calls to the signed-in user: the client signs in for them too.</summary>
+        public void AddDelegator(string delegatorUri)
+        {
+            Expect(ClientState.ucClientStateSignedIn);
+            if (string.IsNullOrEmpty(delegatorUri) || delegators.ContainsKey(delegatorUri))
+                throw new COMException("Not a new delegator: " + delegatorUri, HResults.E_INVALIDARG);
+            var delegator = new DelegatorClientServer(delegatorUri);
+            delegators.Add(delegatorUri, delegator);
+            Fire<_ILyncClientEvents>(sink => sink.OnDelegatorClientAdded(Client, delegatorUri));
+            delegator.ChangeState(ClientState.ucClientStateSigningIn);
+            delegator.ChangeState(ClientState.ucClientStateSignedIn);
+        }
+
+        /// <summary>A delegation ends: the client signs out for the delegator.</summary>
+        public void RemoveDelegator(string delegatorUri)
+        {
+            DelegatorClientServer delegator;
+            if (delegatorUri == null || !delegators.TryGetValue(delegatorUri, out delegator))
+                throw new COMException("Not a delegator: " + delegatorUri, HResults.E_INVALIDARG);
+            delegator.ChangeState(ClientState.ucClientStateSigningOut);
+            delegator.ChangeState(ClientState.ucClientStateSignedOut);
+            delegators.Remove(delegatorUri);
+            Fire<_ILyncClientEvents>(sink => sink.OnDelegatorClientRemoved(Client, delegatorUri));
+        }
+
+        void RemoveDelegators()
+        {
+            foreach (var uri in delegators.Keys.ToList())
+                RemoveDelegator(uri);
         }
 
         internal void CompleteSignIn(string account)
@@ -139,6 +201,14 @@ namespace UCCollaborationLib.Stubs
             State = newState;
             Fire<_ILyncClientEvents>(sink => sink.OnStateChanged(Client, oldState, newState));
         }
+
+        public event _ILyncClientEvents_OnStateChangedEventHandler OnStateChanged { add { ComEvents.Add<_ILyncClientEvents_Event>(this, nameof(OnStateChanged), value); } remove { ComEvents.Remove<_ILyncClientEvents_Event>(this, nameof(OnStateChanged), value); } }
+        public event _ILyncClientEvents_OnNotificationReceivedEventHandler OnNotificationReceived { add { ComEvents.Add<_ILyncClientEvents_Event>(this, nameof(OnNotificationReceived), value); } remove { ComEvents.Remove<_ILyncClientEvents_Event>(this, nameof(OnNotificationReceived), value); } }
+        public event _ILyncClientEvents_OnCredentialRequestedEventHandler OnCredentialRequested { add { ComEvents.Add<_ILyncClientEvents_Event>(this, nameof(OnCredentialRequested), value); } remove { ComEvents.Remove<_ILyncClientEvents_Event>(this, nameof(OnCredentialRequested), value); } }
+        public event _ILyncClientEvents_OnSignInDelayedEventHandler OnSignInDelayed { add { ComEvents.Add<_ILyncClientEvents_Event>(this, nameof(OnSignInDelayed), value); } remove { ComEvents.Remove<_ILyncClientEvents_Event>(this, nameof(OnSignInDelayed), value); } }
+        public event _ILyncClientEvents_OnCapabilitiesChangedEventHandler OnCapabilitiesChanged { add { ComEvents.Add<_ILyncClientEvents_Event>(this, nameof(OnCapabilitiesChanged), value); } remove { ComEvents.Remove<_ILyncClientEvents_Event>(this, nameof(OnCapabilitiesChanged), value); } }
+        public event _ILyncClientEvents_OnDelegatorClientAddedEventHandler OnDelegatorClientAdded { add { ComEvents.Add<_ILyncClientEvents_Event>(this, nameof(OnDelegatorClientAdded), value); } remove { ComEvents.Remove<_ILyncClientEvents_Event>(this, nameof(OnDelegatorClientAdded), value); } }
+        public event _ILyncClientEvents_OnDelegatorClientRemovedEventHandler OnDelegatorClientRemoved { add { ComEvents.Add<_ILyncClientEvents_Event>(this, nameof(OnDelegatorClientRemoved), value); } remove { ComEvents.Remove<_ILyncClientEvents_Event>(this, nameof(OnDelegatorClientRemoved), value); } }
 
         sealed class CredentialRequest : CredentialRequestedEventData
         {
@@ -186,7 +256,26 @@ namespace UCCollaborationLib.Stubs
 
             public void RemoveRegistration() { server.registrations.Remove(appGuid); }
 
-            public void SetExtensibilityWindowProperties(string _intrnalUrl, string _externalUrl, ConversationWindowExtensionSize _windowSize) { throw new NotImplementedException(); }
+            public void SetExtensibilityWindowProperties(string _intrnalUrl, string _externalUrl, ConversationWindowExtensionSize _windowSize)
+            {
+                server.extensibilityWindows[appGuid] = _windowSize;
+            }
+        }
+    }
+
+    /// <summary>The client that signs in for a delegator; it fires _IDelegatorClientEvents.</summary>
+    public sealed class DelegatorClientServer : ConnectionPointContainer, IClient
+    {
+        internal DelegatorClientServer(string uri) : base(typeof(_IDelegatorClientEvents)) { Uri = uri; }
+
+        public string Uri { get; }
+        public ClientState State { get; private set; } = ClientState.ucClientStateSignedOut;
+
+        internal void ChangeState(ClientState newState)
+        {
+            var oldState = State;
+            State = newState;
+            Fire<_IDelegatorClientEvents>(sink => sink.OnStateChanged(this, oldState, newState));
         }
     }
 
