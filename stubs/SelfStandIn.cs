@@ -75,7 +75,7 @@ namespace UCCollaborationLib.Stubs
 
         public AsynchronousOperation RemovePhone(ContactEndpointType _phoneType, object _selfCallback, object _state)
         {
-            if (!CanSetPhone(_phoneType) || !phones.Remove(_phoneType))
+            if (!phones.Remove(_phoneType))
                 throw new COMException("No " + _phoneType + " to remove.", HResults.E_INVALIDARG);
             Fire<_ISelfEvents>(sink => sink.OnPhonesChanged(this));
             return new Operation();
