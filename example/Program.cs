@@ -320,16 +320,18 @@ static class Program
         Console.WriteLine("GetInterface client hands back the client: " + (handedBack == client.Server));
         Console.WriteLine("GetInterface self hands back the self: " + (office.GetInterface("15.0", OIInterface.ucOIInterfaceSelf) == client.Self));
 
+        object delegator = null;
         On<_ILyncClientEvents_Event>(client, "OnDelegatorClientAdded", (_ILyncClientEvents_OnDelegatorClientAddedEventHandler)((c, uri) =>
         {
             Console.WriteLine("  event delegator client added: " + uri);
-            On<_IDelegatorClientEvents_Event>(client.Server.Delegators[uri], "OnStateChanged", (_IDelegatorClientEvents_OnStateChangedEventHandler)((d, o, n) => Console.WriteLine($"  event delegator {((DelegatorClientServer)d).Uri}: {o} -> {n}")));
+            On<_IDelegatorClientEvents_Event>(delegator = client.Server.Delegators[uri], "OnStateChanged", (_IDelegatorClientEvents_OnStateChangedEventHandler)((d, o, n) => Console.WriteLine($"  event delegator {((DelegatorClientServer)d).Uri}: {o} -> {n}")));
         }));
         On<_ILyncClientEvents_Event>(client, "OnDelegatorClientRemoved", (_ILyncClientEvents_OnDelegatorClientRemovedEventHandler)((c, uri) => Console.WriteLine("  event delegator client removed: " + uri)));
         client.Server.AddDelegator("sip:cy@contoso.com");
         client.Shutdown();
         Console.WriteLine("Shutdown: " + client.Server.State);
         ComEvents.DisposeAll(office);
+        ComEvents.DisposeAll(delegator);
         Marshal.ReleaseComObject(office);
     }
 }

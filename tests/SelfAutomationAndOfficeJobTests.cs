@@ -90,9 +90,10 @@ public class SelfAutomationAndOfficeJobTests
         var client = SignedIn();
         UCOfficeIntegration office = new UCOfficeIntegrationStandIn(client);
         var seen = new List<string>();
+        object delegator = null;
         ComEvents.Add<_IUCOfficeIntegrationEvents_Event>(office, "OnShuttingDown", (_IUCOfficeIntegrationEvents_OnShuttingDownEventHandler)(() => seen.Add("shutting down")));
         ComEvents.Add<_ILyncClientEvents_Event>(client, "OnDelegatorClientAdded", (_ILyncClientEvents_OnDelegatorClientAddedEventHandler)((c, uri) =>
-            ComEvents.Add<_IDelegatorClientEvents_Event>(client.Server.Delegators[uri], "OnStateChanged", (_IDelegatorClientEvents_OnStateChangedEventHandler)((d, o, n) => seen.Add(n.ToString())))));
+            ComEvents.Add<_IDelegatorClientEvents_Event>(delegator = client.Server.Delegators[uri], "OnStateChanged", (_IDelegatorClientEvents_OnStateChangedEventHandler)((d, o, n) => seen.Add(n.ToString())))));
 
         Assert.Equal(OIFeature.ucOIFeaturePresence | OIFeature.ucOIFeatureContacts | OIFeature.ucOIFeatureConversations, office.GetSupportedFeatures("15.0"));
         Assert.Throws<ArgumentException>(() => office.GetSupportedFeatures("latest"));
@@ -102,6 +103,7 @@ public class SelfAutomationAndOfficeJobTests
 
         Assert.Equal(new[] { "ucClientStateSigningIn", "ucClientStateSignedIn", "shutting down", "ucClientStateSigningOut", "ucClientStateSignedOut" }, seen.ToArray());
         ComEvents.DisposeAll(office);
+        ComEvents.DisposeAll(delegator);
         ComEvents.DisposeAll(client);
         Marshal.ReleaseComObject(office);
         Marshal.ReleaseComObject(client);
