@@ -33,7 +33,7 @@ namespace UCCollaborationLib {
         /// <summary>
         /// Search local personal contacts set by user.
         /// </summary>
-        ucSearchProviderPersonalContacts = 5,
+        ucSearchProviderPersonalContacts = 16,
         
         /// <summary>
         /// The search provider will return exact match only.

@@ -46,6 +46,13 @@ public class ContactsJobTests
             "Team -> Core team", "information ucContactInformationTypeAvailability",
         }, seen.ToArray());
         Assert.Equal(new[] { ada }, team.Cast<Contact>().ToArray());
+
+        SearchProviders searched = SearchProviders.ucSearchProviderDefault;
+        ComEvents.Add<_IContactManagerEvents_Event>(contactManager, "OnSearchProviderStateChanged",
+            (_IContactManagerEvents_OnSearchProviderStateChangedEventHandler)((s, p, st) => searched = p));
+        contactManager.Search("ada", SearchProviders.ucSearchProviderPersonalContacts);
+        Assert.False(searched.HasFlag(SearchProviders.ucSearchProviderExchangeService));
+        Assert.False(searched.HasFlag(SearchProviders.ucSearchProviderWindowsAddressBook));
         foreach (var source in new object[] { contactManager, ada, team })
             ComEvents.DisposeAll(source);
         Marshal.ReleaseComObject(client);
