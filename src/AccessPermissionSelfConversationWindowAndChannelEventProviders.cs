@@ -19,10 +19,9 @@ namespace UCCollaborationLib
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             // The bytes follow System.Guid's byte-array layout. They identify the outgoing
             // interface whose connection point is requested.
-            System.Guid temp = new System.Guid(new byte[] {
+            System.Guid iid = new System.Guid(new byte[] {
                     0x23,
                     0xC9,
                     0x4B,
@@ -41,8 +40,7 @@ namespace UCCollaborationLib
                     0xE7});
             // A failing HRESULT surfaces here as a COMException. In that case m_ConnectionPoint
             // and the list stay null, so the next add tries again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref temp, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             // The list is created alongside the connection point, so the two are either both set
             // or both null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -64,14 +62,14 @@ namespace UCCollaborationLib
                 }
                 // Each add gets its own sink helper and its own Advise cookie, even when the same
                 // handler was added before.
-                _IAccessPermissionEvents_SinkHelper _IAccessPermissionEvents_SinkHelper = new _IAccessPermissionEvents_SinkHelper();
+                _IAccessPermissionEvents_SinkHelper sinkHelper = new _IAccessPermissionEvents_SinkHelper();
                 int cookie = 0;
                 // If Advise throws, no cookie or helper is recorded and the list is unchanged. The
                 // finally block still releases the lock.
-                m_ConnectionPoint.Advise(_IAccessPermissionEvents_SinkHelper,out cookie);
-                _IAccessPermissionEvents_SinkHelper.m_dwCookie = cookie;
-                _IAccessPermissionEvents_SinkHelper.m_OnAccessEntryAddedDelegate = handler;
-                m_aEventSinkHelpers.Add(_IAccessPermissionEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper,out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnAccessEntryAddedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -89,25 +87,25 @@ namespace UCCollaborationLib
                 // state, or removing a handler that was never added, does nothing.
                 if (m_aEventSinkHelpers != null)
                 {
-                    int _IAccessPermissionEvents_SinkHelperCount = m_aEventSinkHelpers.Count;
-                    for (int index = 0; index < _IAccessPermissionEvents_SinkHelperCount; index++)
+                    int sinkHelperCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < sinkHelperCount; index++)
                     {
-                        _IAccessPermissionEvents_SinkHelper _IAccessPermissionEvents_SinkHelper = (_IAccessPermissionEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        _IAccessPermissionEvents_SinkHelper sinkHelper = (_IAccessPermissionEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Every event of this interface shares one sink helper type and one list.
                         // Each helper holds only the delegate of the event it was added for, so
                         // helpers added for the other event have this field null and are skipped.
                         // Delegate equality compares target and method.
-                        if (_IAccessPermissionEvents_SinkHelper.m_OnAccessEntryAddedDelegate != null && _IAccessPermissionEvents_SinkHelper.m_OnAccessEntryAddedDelegate.Equals(handler) == true)
+                        if (sinkHelper.m_OnAccessEntryAddedDelegate != null && sinkHelper.m_OnAccessEntryAddedDelegate.Equals(handler))
                         {
                             // The helper leaves the list before Unadvise is called, so if Unadvise
                             // throws, the list no longer holds it.
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(_IAccessPermissionEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // Count was read before RemoveAt, so a value of 1 means the list is
                             // now empty. The last subscription to any event of this interface is
                             // gone, so the connection point is released and the next add finds it
                             // again through Init.
-                            if (_IAccessPermissionEvents_SinkHelperCount == 1)
+                            if (sinkHelperCount == 1)
                             {
                                 // ReleaseComObject drops this wrapper's reference to the
                                 // connection point. Nulling the field afterwards marks it as gone
@@ -140,12 +138,12 @@ namespace UCCollaborationLib
                 {
                     Init();
                 }
-                _IAccessPermissionEvents_SinkHelper _IAccessPermissionEvents_SinkHelper = new _IAccessPermissionEvents_SinkHelper();
+                _IAccessPermissionEvents_SinkHelper sinkHelper = new _IAccessPermissionEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise(_IAccessPermissionEvents_SinkHelper,out cookie);
-                _IAccessPermissionEvents_SinkHelper.m_dwCookie = cookie;
-                _IAccessPermissionEvents_SinkHelper.m_OnAccessEntryRemovedDelegate = handler;
-                m_aEventSinkHelpers.Add(_IAccessPermissionEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper,out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnAccessEntryRemovedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -161,15 +159,15 @@ namespace UCCollaborationLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int _IAccessPermissionEvents_SinkHelperCount = m_aEventSinkHelpers.Count;
-                    for (int index = 0; index < _IAccessPermissionEvents_SinkHelperCount; index++)
+                    int sinkHelperCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < sinkHelperCount; index++)
                     {
-                        _IAccessPermissionEvents_SinkHelper _IAccessPermissionEvents_SinkHelper = (_IAccessPermissionEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (_IAccessPermissionEvents_SinkHelper.m_OnAccessEntryRemovedDelegate != null && _IAccessPermissionEvents_SinkHelper.m_OnAccessEntryRemovedDelegate.Equals(handler) == true)
+                        _IAccessPermissionEvents_SinkHelper sinkHelper = (_IAccessPermissionEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_OnAccessEntryRemovedDelegate != null && sinkHelper.m_OnAccessEntryRemovedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(_IAccessPermissionEvents_SinkHelper.m_dwCookie);
-                            if (_IAccessPermissionEvents_SinkHelperCount == 1)
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            if (sinkHelperCount == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -218,10 +216,9 @@ namespace UCCollaborationLib
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             // The bytes follow System.Guid's byte-array layout and name the self-events outgoing
             // interface.
-            System.Guid temp = new System.Guid(new byte[] {
+            System.Guid iid = new System.Guid(new byte[] {
                     0xBB,
                     0x7A,
                     0x43,
@@ -238,8 +235,7 @@ namespace UCCollaborationLib
                     0xFB,
                     0xD6,
                     0x46});
-            m_ConnectionPointContainer.FindConnectionPoint(ref temp, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -252,13 +248,13 @@ namespace UCCollaborationLib
                 {
                     Init();
                 }
-                _ISelfEvents_SinkHelper _ISelfEvents_SinkHelper = new _ISelfEvents_SinkHelper();
+                _ISelfEvents_SinkHelper sinkHelper = new _ISelfEvents_SinkHelper();
                 int cookie = 0;
                 // If Advise throws, nothing is added and the lock is still released.
-                m_ConnectionPoint.Advise(_ISelfEvents_SinkHelper,out cookie);
-                _ISelfEvents_SinkHelper.m_dwCookie = cookie;
-                _ISelfEvents_SinkHelper.m_OnPhonesChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(_ISelfEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper,out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnPhonesChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -274,20 +270,20 @@ namespace UCCollaborationLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int _ISelfEvents_SinkHelperCount = m_aEventSinkHelpers.Count;
-                    for (int index = 0; index < _ISelfEvents_SinkHelperCount; index++)
+                    int sinkHelperCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < sinkHelperCount; index++)
                     {
-                        _ISelfEvents_SinkHelper _ISelfEvents_SinkHelper = (_ISelfEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        _ISelfEvents_SinkHelper sinkHelper = (_ISelfEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Helpers added for the resiliency-mode event leave this field null and
                         // are skipped.
-                        if (_ISelfEvents_SinkHelper.m_OnPhonesChangedDelegate != null && _ISelfEvents_SinkHelper.m_OnPhonesChangedDelegate.Equals(handler) == true)
+                        if (sinkHelper.m_OnPhonesChangedDelegate != null && sinkHelper.m_OnPhonesChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(_ISelfEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // Count was read before RemoveAt, so 1 means the last phone or
                             // resiliency-mode subscription is gone and the connection point is
                             // released.
-                            if (_ISelfEvents_SinkHelperCount == 1)
+                            if (sinkHelperCount == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -314,12 +310,12 @@ namespace UCCollaborationLib
                 {
                     Init();
                 }
-                _ISelfEvents_SinkHelper _ISelfEvents_SinkHelper = new _ISelfEvents_SinkHelper();
+                _ISelfEvents_SinkHelper sinkHelper = new _ISelfEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise(_ISelfEvents_SinkHelper,out cookie);
-                _ISelfEvents_SinkHelper.m_dwCookie = cookie;
-                _ISelfEvents_SinkHelper.m_OnResiliencyModeChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(_ISelfEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper,out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnResiliencyModeChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -335,17 +331,17 @@ namespace UCCollaborationLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int _ISelfEvents_SinkHelperCount = m_aEventSinkHelpers.Count;
-                    for (int index = 0; index < _ISelfEvents_SinkHelperCount; index++)
+                    int sinkHelperCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < sinkHelperCount; index++)
                     {
-                        _ISelfEvents_SinkHelper _ISelfEvents_SinkHelper = (_ISelfEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        _ISelfEvents_SinkHelper sinkHelper = (_ISelfEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Helpers added for the phones event leave this field null and are
                         // skipped.
-                        if (_ISelfEvents_SinkHelper.m_OnResiliencyModeChangedDelegate != null && _ISelfEvents_SinkHelper.m_OnResiliencyModeChangedDelegate.Equals(handler) == true)
+                        if (sinkHelper.m_OnResiliencyModeChangedDelegate != null && sinkHelper.m_OnResiliencyModeChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(_ISelfEvents_SinkHelper.m_dwCookie);
-                            if (_ISelfEvents_SinkHelperCount == 1)
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            if (sinkHelperCount == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -391,10 +387,9 @@ namespace UCCollaborationLib
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             // The bytes follow System.Guid's byte-array layout and name the conversation-window
             // outgoing interface.
-            System.Guid temp = new System.Guid(new byte[] {
+            System.Guid iid = new System.Guid(new byte[] {
                     0xCA,
                     0x8F,
                     0x0F,
@@ -411,8 +406,7 @@ namespace UCCollaborationLib
                     0x7D,
                     0xFF,
                     0xCC});
-            m_ConnectionPointContainer.FindConnectionPoint(ref temp, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -425,12 +419,12 @@ namespace UCCollaborationLib
                 {
                     Init();
                 }
-                _IConversationWindowEvents_SinkHelper _IConversationWindowEvents_SinkHelper = new _IConversationWindowEvents_SinkHelper();
+                _IConversationWindowEvents_SinkHelper sinkHelper = new _IConversationWindowEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise(_IConversationWindowEvents_SinkHelper,out cookie);
-                _IConversationWindowEvents_SinkHelper.m_dwCookie = cookie;
-                _IConversationWindowEvents_SinkHelper.m_OnNeedsSizeChangeDelegate = handler;
-                m_aEventSinkHelpers.Add(_IConversationWindowEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper,out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnNeedsSizeChangeDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -446,19 +440,19 @@ namespace UCCollaborationLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int _IConversationWindowEvents_SinkHelperCount = m_aEventSinkHelpers.Count;
-                    for (int index = 0; index < _IConversationWindowEvents_SinkHelperCount; index++)
+                    int sinkHelperCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < sinkHelperCount; index++)
                     {
-                        _IConversationWindowEvents_SinkHelper _IConversationWindowEvents_SinkHelper = (_IConversationWindowEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        _IConversationWindowEvents_SinkHelper sinkHelper = (_IConversationWindowEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Helpers added for the attention event leave this field null and are
                         // skipped.
-                        if (_IConversationWindowEvents_SinkHelper.m_OnNeedsSizeChangeDelegate != null && _IConversationWindowEvents_SinkHelper.m_OnNeedsSizeChangeDelegate.Equals(handler) == true)
+                        if (sinkHelper.m_OnNeedsSizeChangeDelegate != null && sinkHelper.m_OnNeedsSizeChangeDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(_IConversationWindowEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // Count was read before RemoveAt, so 1 means no size-change or
                             // attention subscription remains and the connection point is released.
-                            if (_IConversationWindowEvents_SinkHelperCount == 1)
+                            if (sinkHelperCount == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -486,12 +480,12 @@ namespace UCCollaborationLib
                 {
                     Init();
                 }
-                _IConversationWindowEvents_SinkHelper _IConversationWindowEvents_SinkHelper = new _IConversationWindowEvents_SinkHelper();
+                _IConversationWindowEvents_SinkHelper sinkHelper = new _IConversationWindowEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise(_IConversationWindowEvents_SinkHelper,out cookie);
-                _IConversationWindowEvents_SinkHelper.m_dwCookie = cookie;
-                _IConversationWindowEvents_SinkHelper.m_OnNeedsAttentionDelegate = handler;
-                m_aEventSinkHelpers.Add(_IConversationWindowEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper,out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnNeedsAttentionDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -507,17 +501,17 @@ namespace UCCollaborationLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int _IConversationWindowEvents_SinkHelperCount = m_aEventSinkHelpers.Count;
-                    for (int index = 0; index < _IConversationWindowEvents_SinkHelperCount; index++)
+                    int sinkHelperCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < sinkHelperCount; index++)
                     {
-                        _IConversationWindowEvents_SinkHelper _IConversationWindowEvents_SinkHelper = (_IConversationWindowEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        _IConversationWindowEvents_SinkHelper sinkHelper = (_IConversationWindowEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Helpers added for the size-change event leave this field null and are
                         // skipped.
-                        if (_IConversationWindowEvents_SinkHelper.m_OnNeedsAttentionDelegate != null && _IConversationWindowEvents_SinkHelper.m_OnNeedsAttentionDelegate.Equals(handler) == true)
+                        if (sinkHelper.m_OnNeedsAttentionDelegate != null && sinkHelper.m_OnNeedsAttentionDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(_IConversationWindowEvents_SinkHelper.m_dwCookie);
-                            if (_IConversationWindowEvents_SinkHelperCount == 1)
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            if (sinkHelperCount == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -563,10 +557,9 @@ namespace UCCollaborationLib
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             // The bytes follow System.Guid's byte-array layout and name the channel outgoing
             // interface.
-            System.Guid temp = new System.Guid(new byte[] {
+            System.Guid iid = new System.Guid(new byte[] {
                     0xE8,
                     0xBA,
                     0xA9,
@@ -583,8 +576,7 @@ namespace UCCollaborationLib
                     0x12,
                     0x03,
                     0xCC});
-            m_ConnectionPointContainer.FindConnectionPoint(ref temp, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -597,12 +589,12 @@ namespace UCCollaborationLib
                 {
                     Init();
                 }
-                _IChannelEvents_SinkHelper _IChannelEvents_SinkHelper = new _IChannelEvents_SinkHelper();
+                _IChannelEvents_SinkHelper sinkHelper = new _IChannelEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise(_IChannelEvents_SinkHelper,out cookie);
-                _IChannelEvents_SinkHelper.m_dwCookie = cookie;
-                _IChannelEvents_SinkHelper.m_OnStateChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(_IChannelEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper,out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnStateChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -618,20 +610,20 @@ namespace UCCollaborationLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int _IChannelEvents_SinkHelperCount = m_aEventSinkHelpers.Count;
-                    for (int index = 0; index < _IChannelEvents_SinkHelperCount; index++)
+                    int sinkHelperCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < sinkHelperCount; index++)
                     {
-                        _IChannelEvents_SinkHelper _IChannelEvents_SinkHelper = (_IChannelEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        _IChannelEvents_SinkHelper sinkHelper = (_IChannelEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Helpers added for the action-availability event leave this field null
                         // and are skipped.
-                        if (_IChannelEvents_SinkHelper.m_OnStateChangedDelegate != null && _IChannelEvents_SinkHelper.m_OnStateChangedDelegate.Equals(handler) == true)
+                        if (sinkHelper.m_OnStateChangedDelegate != null && sinkHelper.m_OnStateChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(_IChannelEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // Count was read before RemoveAt, so 1 means no state or
                             // action-availability subscription remains and the connection point is
                             // released.
-                            if (_IChannelEvents_SinkHelperCount == 1)
+                            if (sinkHelperCount == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -658,12 +650,12 @@ namespace UCCollaborationLib
                 {
                     Init();
                 }
-                _IChannelEvents_SinkHelper _IChannelEvents_SinkHelper = new _IChannelEvents_SinkHelper();
+                _IChannelEvents_SinkHelper sinkHelper = new _IChannelEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise(_IChannelEvents_SinkHelper,out cookie);
-                _IChannelEvents_SinkHelper.m_dwCookie = cookie;
-                _IChannelEvents_SinkHelper.m_OnActionAvailabilityChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(_IChannelEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper,out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnActionAvailabilityChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -679,18 +671,18 @@ namespace UCCollaborationLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int _IChannelEvents_SinkHelperCount = m_aEventSinkHelpers.Count;
-                    for (int index = 0; index < _IChannelEvents_SinkHelperCount; index++)
+                    int sinkHelperCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < sinkHelperCount; index++)
                     {
-                        _IChannelEvents_SinkHelper _IChannelEvents_SinkHelper = (_IChannelEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        _IChannelEvents_SinkHelper sinkHelper = (_IChannelEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Helpers added for the state event leave this field null and are skipped.
-                        if (_IChannelEvents_SinkHelper.m_OnActionAvailabilityChangedDelegate != null && _IChannelEvents_SinkHelper.m_OnActionAvailabilityChangedDelegate.Equals(handler) == true)
+                        if (sinkHelper.m_OnActionAvailabilityChangedDelegate != null && sinkHelper.m_OnActionAvailabilityChangedDelegate.Equals(handler))
                         {
                             // The helper leaves the list before Unadvise is called, so a throwing
                             // Unadvise does not leave it listed.
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(_IChannelEvents_SinkHelper.m_dwCookie);
-                            if (_IChannelEvents_SinkHelperCount == 1)
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                            if (sinkHelperCount == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;

@@ -23,14 +23,12 @@ namespace UCCollaborationLib {
         /// the lock and only while m_ConnectionPoint is null.
         /// </summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             // This id must name the source interface that the sink helper implements, or the
             // container will not match it to a connection point.
             Guid iid = new Guid(new byte[] {146,108,24,170,30,24,127,65,177,80,252,160,243,103,224,252});
             // A failing HRESULT surfaces as an exception before either field is assigned, so both
             // stay null and the next subscription tries again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -81,9 +79,7 @@ namespace UCCollaborationLib {
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_IFrequentContactsEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         // Sinks created for other events leave this delegate null and are skipped.
-                        if ((((eventSink.m_OnNameChangedDelegate != null) 
-                                    && eventSink.m_OnNameChangedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnNameChangedDelegate != null && eventSink.m_OnNameChangedDelegate.Equals(handler)) {
                             // Removing inside the loop is fine only because the break follows
                             // right after.
                             m_aEventSinkHelpers.RemoveAt(index);
@@ -144,9 +140,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_IFrequentContactsEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnContactAddedDelegate != null) 
-                                    && eventSink.m_OnContactAddedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnContactAddedDelegate != null && eventSink.m_OnContactAddedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             if ((cnt == 1)) {
@@ -199,9 +193,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_IFrequentContactsEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnContactRemovedDelegate != null) 
-                                    && eventSink.m_OnContactRemovedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnContactRemovedDelegate != null && eventSink.m_OnContactRemovedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             if ((cnt == 1)) {
@@ -254,9 +246,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_IFrequentContactsEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnContactPositionChangedDelegate != null) 
-                                    && eventSink.m_OnContactPositionChangedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnContactPositionChangedDelegate != null && eventSink.m_OnContactPositionChangedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             if ((cnt == 1)) {
@@ -308,10 +298,8 @@ namespace UCCollaborationLib {
         /// Looks up the custom-group source interface by iid. A failure leaves both fields null.
         /// </summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             Guid iid = new Guid(new byte[] {117,237,25,247,189,183,211,69,144,151,37,69,9,34,111,32});
-            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -354,9 +342,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_ICustomGroupEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnNameChangedDelegate != null) 
-                                    && eventSink.m_OnNameChangedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnNameChangedDelegate != null && eventSink.m_OnNameChangedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             // The count was taken before RemoveAt, so 1 means no sinks remain.
@@ -412,9 +398,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_ICustomGroupEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnContactAddedDelegate != null) 
-                                    && eventSink.m_OnContactAddedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnContactAddedDelegate != null && eventSink.m_OnContactAddedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             if ((cnt == 1)) {
@@ -467,9 +451,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_ICustomGroupEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnContactRemovedDelegate != null) 
-                                    && eventSink.m_OnContactRemovedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnContactRemovedDelegate != null && eventSink.m_OnContactRemovedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             if ((cnt == 1)) {
@@ -510,10 +492,8 @@ namespace UCCollaborationLib {
         /// Same lazy lookup as the other providers, using this interface's id.
         /// </summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             Guid iid = new Guid(new byte[] {83,105,155,140,204,51,4,74,157,164,247,26,231,157,160,192});
-            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -554,9 +534,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_IUCOfficeIntegrationEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnShuttingDownDelegate != null) 
-                                    && eventSink.m_OnShuttingDownDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnShuttingDownDelegate != null && eventSink.m_OnShuttingDownDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             // Because the list was counted before RemoveAt, 1 means the list has
@@ -603,10 +581,8 @@ namespace UCCollaborationLib {
         /// unsubscribe.
         /// </summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             Guid iid = new Guid(new byte[] {93,107,152,106,236,229,149,67,173,45,14,98,183,45,167,118});
-            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -647,9 +623,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_IParticipantEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnPropertyChangedDelegate != null) 
-                                    && eventSink.m_OnPropertyChangedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnPropertyChangedDelegate != null && eventSink.m_OnPropertyChangedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             // Releases the connection point only when no sink of any participant
@@ -704,9 +678,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_IParticipantEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnIsMutedChangedDelegate != null) 
-                                    && eventSink.m_OnIsMutedChangedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnIsMutedChangedDelegate != null && eventSink.m_OnIsMutedChangedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             if ((cnt == 1)) {
@@ -760,9 +732,7 @@ namespace UCCollaborationLib {
                     cnt = m_aEventSinkHelpers.Count;
                     for (index = 0; (index < cnt); index = (index + 1)) {
                         eventSink = ((_IParticipantEvents_SinkHelper)(m_aEventSinkHelpers[index]));
-                        if ((((eventSink.m_OnActionAvailabilityChangedDelegate != null) 
-                                    && eventSink.m_OnActionAvailabilityChangedDelegate.Equals(handler)) 
-                                    == true)) {
+                        if (eventSink.m_OnActionAvailabilityChangedDelegate != null && eventSink.m_OnActionAvailabilityChangedDelegate.Equals(handler)) {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                             if ((cnt == 1)) {

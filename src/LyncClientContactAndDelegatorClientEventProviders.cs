@@ -15,14 +15,12 @@ namespace UCCollaborationLib {
     /// </summary>
     private void Init() {
       // Get the connection point object out of a connectionpointcontainer object.
-      System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
       // This is the IID of the events interface whose connection point is requested from the
       // container.
       System.Guid MyIID = new System.Guid(new byte[] { 50, 231, 58, 149, 58, 245, 22, 65, 172, 27, 3, 33, 179, 251, 61, 186 });
       // If the source does not expose this events interface, this call throws. The exception
       // leaves the add call before any helper is created.
-      m_ConnectionPointContainer.FindConnectionPoint(ref MyIID, out pCP);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+      m_ConnectionPointContainer.FindConnectionPoint(ref MyIID, out m_ConnectionPoint);
       
       // Create internal list which stores EventSink helper classes
       m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -80,7 +78,7 @@ namespace UCCollaborationLib {
             // so the null test skips helpers made for other events. Delegate Equals compares
             // target and method, so a different delegate instance wrapping the same method still
             // matches.
-            if (helper.m_OnStateChangedDelegate != null && helper.m_OnStateChangedDelegate.Equals(handler) == true) {
+            if (helper.m_OnStateChangedDelegate != null && helper.m_OnStateChangedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -146,7 +144,7 @@ namespace UCCollaborationLib {
             _ILyncClientEvents_SinkHelper helper = (_ILyncClientEvents_SinkHelper) m_aEventSinkHelpers[index];
             // Only helpers created for notification handlers have this slot set, and Equals
             // matches by target and method.
-            if (helper.m_OnNotificationReceivedDelegate != null && helper.m_OnNotificationReceivedDelegate.Equals(handler) == true) {
+            if (helper.m_OnNotificationReceivedDelegate != null && helper.m_OnNotificationReceivedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -206,7 +204,7 @@ namespace UCCollaborationLib {
           int index = 0;
           for (; index < nCount; index++) {
             _ILyncClientEvents_SinkHelper helper = (_ILyncClientEvents_SinkHelper) m_aEventSinkHelpers[index];
-            if (helper.m_OnCredentialRequestedDelegate != null && helper.m_OnCredentialRequestedDelegate.Equals(handler) == true) {
+            if (helper.m_OnCredentialRequestedDelegate != null && helper.m_OnCredentialRequestedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -263,7 +261,7 @@ namespace UCCollaborationLib {
           int index = 0;
           for (; index < nCount; index++) {
             _ILyncClientEvents_SinkHelper helper = (_ILyncClientEvents_SinkHelper) m_aEventSinkHelpers[index];
-            if (helper.m_OnSignInDelayedDelegate != null && helper.m_OnSignInDelayedDelegate.Equals(handler) == true) {
+            if (helper.m_OnSignInDelayedDelegate != null && helper.m_OnSignInDelayedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -320,7 +318,7 @@ namespace UCCollaborationLib {
           int index = 0;
           for (; index < nCount; index++) {
             _ILyncClientEvents_SinkHelper helper = (_ILyncClientEvents_SinkHelper) m_aEventSinkHelpers[index];
-            if (helper.m_OnCapabilitiesChangedDelegate != null && helper.m_OnCapabilitiesChangedDelegate.Equals(handler) == true) {
+            if (helper.m_OnCapabilitiesChangedDelegate != null && helper.m_OnCapabilitiesChangedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -377,7 +375,7 @@ namespace UCCollaborationLib {
           int index = 0;
           for (; index < nCount; index++) {
             _ILyncClientEvents_SinkHelper helper = (_ILyncClientEvents_SinkHelper) m_aEventSinkHelpers[index];
-            if (helper.m_OnDelegatorClientAddedDelegate != null && helper.m_OnDelegatorClientAddedDelegate.Equals(handler) == true) {
+            if (helper.m_OnDelegatorClientAddedDelegate != null && helper.m_OnDelegatorClientAddedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -434,7 +432,7 @@ namespace UCCollaborationLib {
           int index = 0;
           for (; index < nCount; index++) {
             _ILyncClientEvents_SinkHelper helper = (_ILyncClientEvents_SinkHelper) m_aEventSinkHelpers[index];
-            if (helper.m_OnDelegatorClientRemovedDelegate != null && helper.m_OnDelegatorClientRemovedDelegate.Equals(handler) == true) {
+            if (helper.m_OnDelegatorClientRemovedDelegate != null && helper.m_OnDelegatorClientRemovedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -488,12 +486,10 @@ namespace UCCollaborationLib {
     
     private void Init() {
       // Get the connection point object out of a connectionpointcontainer object.
-      System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
       // This is the IID of the contact events interface; if the source lacks this connection
       // point, the first add call throws.
       System.Guid MyIID = new System.Guid(new byte[] { 195, 236, 198, 177, 167, 30, 93, 73, 147, 55, 2, 254, 79, 183, 35, 240 });
-      m_ConnectionPointContainer.FindConnectionPoint(ref MyIID, out pCP);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+      m_ConnectionPointContainer.FindConnectionPoint(ref MyIID, out m_ConnectionPoint);
       
       // Create internal list which stores EventSink helper classes
       m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -536,7 +532,7 @@ namespace UCCollaborationLib {
           for (; index < nCount; index++) {
             _IContactEvents_SinkHelper helper = (_IContactEvents_SinkHelper) m_aEventSinkHelpers[index];
             // The null test skips helpers made for the other two contact events.
-            if (helper.m_OnContactInformationChangedDelegate != null && helper.m_OnContactInformationChangedDelegate.Equals(handler) == true) {
+            if (helper.m_OnContactInformationChangedDelegate != null && helper.m_OnContactInformationChangedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -593,7 +589,7 @@ namespace UCCollaborationLib {
           int index = 0;
           for (; index < nCount; index++) {
             _IContactEvents_SinkHelper helper = (_IContactEvents_SinkHelper) m_aEventSinkHelpers[index];
-            if (helper.m_OnSettingChangedDelegate != null && helper.m_OnSettingChangedDelegate.Equals(handler) == true) {
+            if (helper.m_OnSettingChangedDelegate != null && helper.m_OnSettingChangedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -650,7 +646,7 @@ namespace UCCollaborationLib {
           int index = 0;
           for (; index < nCount; index++) {
             _IContactEvents_SinkHelper helper = (_IContactEvents_SinkHelper) m_aEventSinkHelpers[index];
-            if (helper.m_OnUriChangedDelegate != null && helper.m_OnUriChangedDelegate.Equals(handler) == true) {
+            if (helper.m_OnUriChangedDelegate != null && helper.m_OnUriChangedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               
@@ -701,11 +697,9 @@ namespace UCCollaborationLib {
     
     private void Init() {
       // Get the connection point object out of a connectionpointcontainer object.
-      System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
       // This is the IID of the delegator client events interface requested from the container.
       System.Guid MyIID = new System.Guid(new byte[] { 155, 235, 169, 146, 238, 133, 78, 68, 163, 2, 0, 195, 201, 69, 186, 164 });
-      m_ConnectionPointContainer.FindConnectionPoint(ref MyIID, out pCP);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+      m_ConnectionPointContainer.FindConnectionPoint(ref MyIID, out m_ConnectionPoint);
       
       // Create internal list which stores EventSink helper classes
       m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -748,7 +742,7 @@ namespace UCCollaborationLib {
           int index = 0;
           for (; index < nCount; index++) {
             _IDelegatorClientEvents_SinkHelper helper = (_IDelegatorClientEvents_SinkHelper) m_aEventSinkHelpers[index];
-            if (helper.m_OnStateChangedDelegate != null && helper.m_OnStateChangedDelegate.Equals(handler) == true) {
+            if (helper.m_OnStateChangedDelegate != null && helper.m_OnStateChangedDelegate.Equals(handler)) {
               // Remove the helper from the list.
               m_aEventSinkHelpers.RemoveAt(index);
               

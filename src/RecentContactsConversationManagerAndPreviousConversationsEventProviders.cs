@@ -19,12 +19,10 @@ namespace UCCollaborationLib
         private void Init()
         {
 
-            IConnectionPoint aPoint = null;
             // Identifies the outgoing event interface on the container. Each provider class passes
             // its own ID here.
             Guid aGuid = new Guid(0x011b320c, 0x9ac1, 0x4dde, 0xb5, 0x95, 0x3d, 0x00, 0x14, 0x47, 0x2e, 0x2f);
-            m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out aPoint);
-            m_ConnectionPoint = (IConnectionPoint)aPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out m_ConnectionPoint);
             // One list holds the sinks for every event of this interface. Removing the last sink
             // of any event therefore releases the connection point for all of them.
             m_aEventSinkHelpers = new ArrayList();
@@ -268,11 +266,9 @@ namespace UCCollaborationLib
         private void Init()
         {
 
-            IConnectionPoint aPoint = null;
             // Identifies this provider's outgoing event interface on the container.
             Guid aGuid = new Guid(0x25025b1b, 0x0084, 0x44d1, 0xb3, 0x83, 0x9f, 0xfc, 0x9a, 0x99, 0xab, 0xcd);
-            m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out aPoint);
-            m_ConnectionPoint = (IConnectionPoint)aPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out m_ConnectionPoint);
             // Shared by the added, removed and summarizer-state events, so the last removal of any
             // of them releases the connection point.
             m_aEventSinkHelpers = new ArrayList();
@@ -494,11 +490,9 @@ namespace UCCollaborationLib
         private void Init()
         {
 
-            IConnectionPoint aPoint = null;
             // Identifies the outgoing event interface for the conversation history list.
             Guid aGuid = new Guid(0xd992371e, 0x5161, 0x453b, 0x97, 0xe6, 0x6e, 0x7c, 0x67, 0xbc, 0x07, 0x5e);
-            m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out aPoint);
-            m_ConnectionPoint = (IConnectionPoint)aPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out m_ConnectionPoint);
             // One list holds the sinks of all five events of this interface.
             m_aEventSinkHelpers = new ArrayList();
         }

@@ -31,10 +31,10 @@ namespace UCCollaborationLib
 		{
 			// Interface id passed to FindConnectionPoint to select the event interface the sinks
 			// implement.
-			Guid g = new Guid(new byte[] {
+			Guid iid = new Guid(new byte[] {
 				0xB9, 0xFD, 0xD2, 0xAC, 0xED, 0x98, 0x83, 0x42, 
 				0xAA, 0xE8, 0x3C, 0xD9, 0x89, 0xEB, 0xD9, 0xAE});
-			m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

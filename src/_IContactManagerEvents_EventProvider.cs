@@ -25,10 +25,10 @@ namespace UCCollaborationLib
 		/// </summary>
 		private void Init()
 		{
-			Guid g = new Guid(new byte[] {
+			Guid iid = new Guid(new byte[] {
 				0xE2, 0x6E, 0xD8, 0x50, 0x8F, 0x28, 0xF5, 0x44, 
 				0x81, 0x44, 0x69, 0xF6, 0xE3, 0xB2, 0x4B, 0x90});
-			m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

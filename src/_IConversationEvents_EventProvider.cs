@@ -7,7 +7,7 @@ using System.Runtime.InteropServices.ComTypes;
 
 namespace UCCollaborationLib
 {
-	#region EvenProvider wrapper class for _IConversationEvents
+	#region EventProvider wrapper class for _IConversationEvents
 	internal sealed partial class _IConversationEvents_EventProvider :  UCCollaborationLib._IConversationEvents_Event,  IDisposable
 	{
     /// <summary>
@@ -32,14 +32,12 @@ namespace UCCollaborationLib
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint tmpConnectionPoint = null;
-			Guid tmpIID = new Guid(0xC63F58CB
+			Guid iid = new Guid(0xC63F58CB
 				, 0xEF11, 0x4934, 0xAA, 0x3B, 0x2D
 				, 0x69, 0x24, 0x4F, 0x07, 0x80);
 			// FindConnectionPoint fails if the source object has no connection point for this
 			// interface, and the add_ call that triggered Init then fails with it.
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		

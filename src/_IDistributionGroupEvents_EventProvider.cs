@@ -35,10 +35,8 @@ namespace UCCollaborationLib
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint tmpConnectionPoint = null;
-			Guid tmpIID = new Guid(new byte[] { 128, 226, 46, 8, 110, 114, 127, 65, 153, 203, 129, 160, 204, 191, 248, 131 });
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+			Guid iid = new Guid(new byte[] { 128, 226, 46, 8, 110, 114, 127, 65, 153, 203, 129, 160, 204, 191, 248, 131 });
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 

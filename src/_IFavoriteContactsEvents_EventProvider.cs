@@ -26,9 +26,8 @@ namespace UCCollaborationLib {
         /// Runs only while no sinks are held, because it replaces the list with an empty one.
         /// </summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             // Interface identifier of the event interface looked up on the container.
-            System.Guid tmp = new System.Guid(new byte[] {
+            System.Guid iid = new System.Guid(new byte[] {
                         19,
                         46,
                         180,
@@ -46,8 +45,7 @@ namespace UCCollaborationLib {
                         238,
                         46});
             // A failure here throws out of the calling add and leaves m_ConnectionPoint null.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -30,10 +30,9 @@ namespace UCCollaborationLib {
         /// must only run while no sinks are held.
         /// </summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             // Interface identifier passed to FindConnectionPoint to select this provider's event
             // interface on the container.
-            System.Guid tmp = new System.Guid(new byte[] {
+            System.Guid iid = new System.Guid(new byte[] {
                         148,
                         15,
                         193,
@@ -52,8 +51,7 @@ namespace UCCollaborationLib {
                         175});
             // A failure here surfaces as an exception, so the add that triggered Init fails and
             // m_ConnectionPoint stays null.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
