@@ -55,16 +55,16 @@ namespace UCCollaborationLib
 				// later reconnects rather than touching a released object.
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
 				// Advise runs before the helper is stored, so if Advise throws, the list is left
 				// unchanged and no cookie is kept.
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				// Each helper keeps its own cookie so that a remove call can Unadvise exactly the
 				// connection made for that one handler.
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnStateChangedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnStateChangedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -84,18 +84,18 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
 						// Every helper in the shared list carries a delegate for one event only.
 						// Checking this event's field for null skips helpers registered through
 						// other add_ methods. Delegate Equals compares the target and the method,
 						// so a separately created delegate for the same method and target still
 						// matches.
-						if (tmpSinkHelper.m_OnStateChangedDelegate != null && tmpSinkHelper.m_OnStateChangedDelegate.Equals(handler))
+						if (sinkHelper.m_OnStateChangedDelegate != null && sinkHelper.m_OnStateChangedDelegate.Equals(handler))
 						{
 							// The helper leaves the list before Unadvise. If Unadvise throws, the
 							// helper is already gone and its cookie is lost.
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							// cnt was read before RemoveAt, so cnt <= 1 means the helper just
 							// removed was the last one. With two handlers added, the first remove
 							// sees cnt 2 and keeps the connection; the second sees cnt 1 and
@@ -129,12 +129,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnPropertyChangedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnPropertyChangedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -152,11 +152,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnPropertyChangedDelegate != null && tmpSinkHelper.m_OnPropertyChangedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnPropertyChangedDelegate != null && sinkHelper.m_OnPropertyChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -180,12 +180,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnParticipantAddedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnParticipantAddedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -203,11 +203,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnParticipantAddedDelegate != null && tmpSinkHelper.m_OnParticipantAddedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnParticipantAddedDelegate != null && sinkHelper.m_OnParticipantAddedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -227,12 +227,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnParticipantRemovedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnParticipantRemovedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -246,11 +246,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnParticipantRemovedDelegate != null && tmpSinkHelper.m_OnParticipantRemovedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnParticipantRemovedDelegate != null && sinkHelper.m_OnParticipantRemovedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -270,12 +270,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnActionAvailabilityChangedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnActionAvailabilityChangedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -289,11 +289,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnActionAvailabilityChangedDelegate != null && tmpSinkHelper.m_OnActionAvailabilityChangedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnActionAvailabilityChangedDelegate != null && sinkHelper.m_OnActionAvailabilityChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -313,12 +313,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnConversationContextAddedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnConversationContextAddedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -332,11 +332,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnConversationContextAddedDelegate != null && tmpSinkHelper.m_OnConversationContextAddedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnConversationContextAddedDelegate != null && sinkHelper.m_OnConversationContextAddedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -356,12 +356,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnConversationContextRemovedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnConversationContextRemovedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -375,11 +375,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnConversationContextRemovedDelegate != null && tmpSinkHelper.m_OnConversationContextRemovedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnConversationContextRemovedDelegate != null && sinkHelper.m_OnConversationContextRemovedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -399,12 +399,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnConversationContextLinkClickedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnConversationContextLinkClickedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -418,11 +418,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnConversationContextLinkClickedDelegate != null && tmpSinkHelper.m_OnConversationContextLinkClickedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnConversationContextLinkClickedDelegate != null && sinkHelper.m_OnConversationContextLinkClickedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -442,12 +442,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnInitialContextReceivedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnInitialContextReceivedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -461,11 +461,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnInitialContextReceivedDelegate != null && tmpSinkHelper.m_OnInitialContextReceivedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnInitialContextReceivedDelegate != null && sinkHelper.m_OnInitialContextReceivedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -485,12 +485,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnInitialContextSentDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnInitialContextSentDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -504,11 +504,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnInitialContextSentDelegate != null && tmpSinkHelper.m_OnInitialContextSentDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnInitialContextSentDelegate != null && sinkHelper.m_OnInitialContextSentDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -528,12 +528,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnContextDataReceivedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnContextDataReceivedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -547,11 +547,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnContextDataReceivedDelegate != null && tmpSinkHelper.m_OnContextDataReceivedDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnContextDataReceivedDelegate != null && sinkHelper.m_OnContextDataReceivedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -571,12 +571,12 @@ namespace UCCollaborationLib
 			{
 				if (m_ConnectionPoint == null)
 					Init();
-				_IConversationEvents_SinkHelper tmpSinkHelper = new _IConversationEvents_SinkHelper();
+				_IConversationEvents_SinkHelper sinkHelper = new _IConversationEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise(tmpSinkHelper, out dwCookie);
-				tmpSinkHelper.m_dwCookie = dwCookie;
-				tmpSinkHelper.m_OnContextDataSentDelegate = handler;
-				m_aEventSinkHelpers.Add(tmpSinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_OnContextDataSentDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 		
@@ -590,11 +590,11 @@ namespace UCCollaborationLib
 					
 					for (int i = 0; i < cnt; i++)
 					{
-						_IConversationEvents_SinkHelper tmpSinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (tmpSinkHelper.m_OnContextDataSentDelegate != null && tmpSinkHelper.m_OnContextDataSentDelegate.Equals(handler))
+						_IConversationEvents_SinkHelper sinkHelper =(_IConversationEvents_SinkHelper) m_aEventSinkHelpers[i];
+						if (sinkHelper.m_OnContextDataSentDelegate != null && sinkHelper.m_OnContextDataSentDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (cnt <= 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
