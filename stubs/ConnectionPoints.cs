@@ -14,7 +14,6 @@ namespace UCCollaborationLib.Stubs
 {
     public sealed class ConnectionPoint : IConnectionPoint
     {
-        const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
         readonly Guid iid;
         readonly IConnectionPointContainer container;
         readonly Dictionary<int, object> sinks = new Dictionary<int, object>();
@@ -42,7 +41,7 @@ namespace UCCollaborationLib.Stubs
         {
             lock (sinks)
                 if (!sinks.Remove(dwCookie))
-                    throw new COMException("No sink is advised with this cookie.", CONNECT_E_NOCONNECTION);
+                    throw new COMException("No sink is advised with this cookie.", HResults.CONNECT_E_NOCONNECTION);
         }
 
         public void GetConnectionInterface(out Guid pIID) { pIID = iid; }
@@ -68,7 +67,6 @@ namespace UCCollaborationLib.Stubs
     /// </summary>
     public class ConnectionPointContainer : IConnectionPointContainer
     {
-        const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
         readonly Dictionary<Guid, ConnectionPoint> points = new Dictionary<Guid, ConnectionPoint>();
 
         protected ConnectionPointContainer(params Type[] sourceInterfaces)
@@ -86,7 +84,7 @@ namespace UCCollaborationLib.Stubs
         {
             ConnectionPoint point;
             if (!points.TryGetValue(riid, out point))
-                throw new COMException("The object raises no events of this interface.", CONNECT_E_NOCONNECTION);
+                throw new COMException("The object raises no events of this interface.", HResults.CONNECT_E_NOCONNECTION);
             ppCP = ConnectionPointWrapper.Wrap(point);
         }
 

@@ -291,5 +291,6 @@ namespace UCCollaborationLib.Stubs
         internal const int E_ACCESSDENIED = unchecked((int)0x80070005);
         internal const int E_INVALIDARG = unchecked((int)0x80070057);
         internal const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
+        internal const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
     }
 }
