@@ -1,4 +1,4 @@
-// Runs the library's jobs against the stand-in client server in stubs/, printing each result and
+// Runs the library's parts against the stand-in client server in stubs/, printing each result and
 // each event that the library's event providers deliver.
 using System;
 using System.Linq;
@@ -10,15 +10,15 @@ static class Program
 {
     static void Main()
     {
-        ClientJob();
+        RunClient();
         var client = new LyncClientStandIn();
         client.Initialize("Example");
         client.SignIn("sip:ada@contoso.com", @"CONTOSO\ada", "secret");
-        ContactsJob(client.ContactManager);
-        ConversationsJob(client.ConversationManager, client.ContactManager);
-        SelfJob(client);
-        AutomationJob(client);
-        OfficeIntegrationJob(client);
+        RunContacts(client.ContactManager);
+        RunConversations(client.ConversationManager, client.ContactManager);
+        RunSelf(client);
+        RunAutomation(client);
+        RunOfficeIntegration(client);
         ComEvents.DisposeAll(client);
         Marshal.ReleaseComObject(client);
     }
@@ -28,7 +28,7 @@ static class Program
         ComEvents.Add<TEventInterface>(source, eventName, handler);
     }
 
-    static void ClientJob()
+    static void RunClient()
     {
         Console.WriteLine("== client");
         LyncClient client = new LyncClientStandIn();
@@ -70,7 +70,7 @@ static class Program
     static string Uri(object contact) { return ((ContactServer)contact).Uri; }
     static string Name(object group) { return ((GroupServer)group).Name; }
 
-    static void ContactsJob(ContactManagerServer host)
+    static void RunContacts(ContactManagerServer host)
     {
         Console.WriteLine("== contacts and groups");
         ContactManager contactManager = host;
@@ -138,7 +138,7 @@ static class Program
         contactManager.RemoveGroup((Group)team);
     }
 
-    static void ConversationsJob(ConversationManagerServer host, ContactManager contactManager)
+    static void RunConversations(ConversationManagerServer host, ContactManager contactManager)
     {
         Console.WriteLine("== conversations");
         ConversationManager conversationManager = host;
@@ -209,7 +209,7 @@ static class Program
         Console.WriteLine("End: " + started.State);
     }
 
-    static void SelfJob(LyncClientStandIn client)
+    static void RunSelf(LyncClientStandIn client)
     {
         Console.WriteLine("== self, presence, phones and access");
         Self self = client.Self;
@@ -247,7 +247,7 @@ static class Program
         bob.ClearPermission();
     }
 
-    static void AutomationJob(LyncClientStandIn client)
+    static void RunAutomation(LyncClientStandIn client)
     {
         Console.WriteLine("== automation, conversation windows, utilities and stores");
         Automation automation = client.Automation;
@@ -307,7 +307,7 @@ static class Program
         voiceMails.Reset();
     }
 
-    static void OfficeIntegrationJob(LyncClientStandIn client)
+    static void RunOfficeIntegration(LyncClientStandIn client)
     {
         Console.WriteLine("== office integration and delegators");
         UCOfficeIntegration office = new UCOfficeIntegrationStandIn(client);

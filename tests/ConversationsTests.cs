@@ -4,7 +4,7 @@ using UCCollaborationLib;
 using UCCollaborationLib.Stubs;
 using Xunit;
 
-public class ConversationsJobTests
+public class ConversationsTests
 {
     [Fact]
     public void ParticipantsMessageAndCall_ReportEachChangeThroughTheProviders()

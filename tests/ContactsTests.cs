@@ -5,7 +5,7 @@ using UCCollaborationLib;
 using UCCollaborationLib.Stubs;
 using Xunit;
 
-public class ContactsJobTests
+public class ContactsTests
 {
     [Fact]
     public void CustomGroupAndSubscription_ReportEachChangeThroughTheProviders()

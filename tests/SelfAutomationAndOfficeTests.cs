@@ -5,7 +5,7 @@ using UCCollaborationLib;
 using UCCollaborationLib.Stubs;
 using Xunit;
 
-public class SelfAutomationAndOfficeJobTests
+public class SelfAutomationAndOfficeTests
 {
     static LyncClientStandIn SignedIn()
     {

@@ -5,7 +5,7 @@ using UCCollaborationLib;
 using UCCollaborationLib.Stubs;
 using Xunit;
 
-public class ClientJobTests
+public class ClientTests
 {
     [Fact]
     public void SignInLifecycle_ReportsEachStateAndAnswersTheCredentialRequest()
